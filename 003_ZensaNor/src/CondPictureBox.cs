@@ -485,7 +485,7 @@ namespace ZensaNor
                         }
 
                         //条件式
-                        if (this.Sensors[i].expression == (int)ConditionCategory.Equal) {
+                        if (this.Sensors[i].expression == (int)ExpressionID.Equal) {
                             //応答スイッチの時の条件判定のみ特別
                             if (this.Sensors[i].kind == (int)StuduinoPart.Button.ID) {
                                 lblConds[i].Text = ConditionFormat.equal(threshold == 0 ? "ON" : "OFF");
@@ -518,13 +518,13 @@ namespace ZensaNor
                             } else {
                                 lblConds[i].Text = ConditionFormat.equal(threshold);
                             }
-                        } else if (this.Sensors[i].expression == (int)ConditionCategory.Bigger) {   //より大きい
+                        } else if (this.Sensors[i].expression == (int)ExpressionID.Bigger) {   //より大きい
                             lblConds[i].Text = ConditionFormat.bigger(threshold);
-                        } else if (this.Sensors[i].expression == (int)ConditionCategory.Smaller) {  //より小さい
+                        } else if (this.Sensors[i].expression == (int)ExpressionID.Smaller) {  //より小さい
                             lblConds[i].Text = ConditionFormat.smaller(threshold);
-                        } else if (this.Sensors[i].expression == (int)ConditionCategory.InRange) {  //いね範囲
+                        } else if (this.Sensors[i].expression == (int)ExpressionID.InRange) {  //いね範囲
                             lblConds[i].Text = ConditionFormat.inRange(mini, maxi);
-                        } else if (this.Sensors[i].expression == (int)ConditionCategory.OutRange) { //そと範囲
+                        } else if (this.Sensors[i].expression == (int)ExpressionID.OutRange) { //そと範囲
                             //区別
                             if (this.Sensors[i].kind == (int)StuduinoPart.Ultrasonic.ID) {
                                 lblConds[i].Text = ConditionFormat.outRange2(mini, maxi);
@@ -732,19 +732,19 @@ namespace ZensaNor
             {
                 info.setSensorProperties((int)(-1), (int)(0), 3, 7, 0, info.port);
             }
-            else if (sensorNew == StuduinoPart.Button.ID)
+            else if (sensorNew == (PartsID)StuduinoPart.Button.ID)
             {
                 // Buttons and touch sensors only accept 0 or 1 with the Equal expression (index
                 // 0), so any other threshold is reset to 0.
                 if (info.threshold != 0 && info.threshold != 1) info.threshold = 0;
                 if (info.expression != 0) info.expression = 0;
             }
-            else if (sensorNew == StuduinoPart.TouchSensor.ID)
+            else if (sensorNew == (PartsID)StuduinoPart.TouchSensor.ID)
             {
                 if (info.threshold != 0 && info.threshold != 1) info.threshold = 0;
                 if (info.expression != 0) info.expression = 0;
             }
-            else if (sensorNew == StuduinoPart.IRReceive.ID)
+            else if (sensorNew == (PartsID)StuduinoPart.IRReceive.ID)
             {
                 // orderIR[0] throws when the IR list is empty; the threshold then falls back to 0.
                 try
@@ -757,9 +757,9 @@ namespace ZensaNor
                 }
 
                 // IR conditions only support Equal.
-                if (info.expression != (int)ConditionCategory.Equal) info.expression = (int)ConditionCategory.Equal;
+                if (info.expression != (int)ExpressionID.Equal) info.expression = (int)ExpressionID.Equal;
             }
-            else if (sensorNew==StuduinoPart.Temperature.ID)
+            else if (sensorNew == (PartsID)StuduinoPart.Temperature.ID)
             {
                 // Values outside the temperature range 0 to 70 are reset; the minimum goes to the
                 // lower bound and the maximum to the upper bound.
@@ -767,14 +767,14 @@ namespace ZensaNor
                 if (info.minimum > 70 || info.minimum < 0) info.minimum = 0;
                 if (info.maximum > 70 || info.maximum < 0) info.maximum = 70;
             }
-            else if (sensorNew == StuduinoPart.Ultrasonic.ID)
+            else if (sensorNew == (PartsID)StuduinoPart.Ultrasonic.ID)
             {
                 // The ultrasonic range is 4 to 400; out-of-range values are reset the same way.
                 if (info.threshold > 400 || info.threshold < 4) info.threshold = 4;
                 if (info.minimum > 400 || info.minimum < 4) info.minimum = 4;
                 if (info.maximum > 400 || info.maximum < 4) info.maximum = 400;
             }
-            else if (sensorNew == StuduinoPart.Bluetooth.ID)
+            else if (sensorNew == (PartsID)StuduinoPart.Bluetooth.ID)
             {
                 // A Bluetooth command is compared by Equal on a command id, so it starts at id 0.
                 if (info.port == ValueTypeBT.Command.id)
@@ -783,7 +783,7 @@ namespace ZensaNor
                     info.expression = 0;
                 }
             }
-            else if (sensorNew == StuduinoPart.I2CDevice.ID)
+            else if (sensorNew == (PartsID)StuduinoPart.I2CDevice.ID)
             {
                 //色値
                 if (info.port == ValueTypeI2C.Color.id)
@@ -791,7 +791,7 @@ namespace ZensaNor
                     // The I2C colour value is reset to 0 with Equal. Other I2C values use the 0 to
                     // 10 bar range, stored offset by 5 as shown in displayBlockProperty.
                     info.threshold = 0;
-                    info.expression = (int)ConditionCategory.Equal;
+                    info.expression = (int)ExpressionID.Equal;
                 }
                 else
                 {

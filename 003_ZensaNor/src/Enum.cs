@@ -16,6 +16,43 @@ namespace ZensaNor
         OutDeviceTop = 512, DCMotor = 512, Servo, LED, Buzzer
     };
 
+    // 条件ブロックのアイコン番号 (CondPictureBox.sensorConditionIconIdex)
+    internal static class ConditionIcon
+    {
+        public const int noConditionIconIndex = 0, SensorConditionIconIndex = 1, SensorPairIconIndex = 2;
+    }
+
+    // 旧版のパーツ番号 (WelsaDex.stRobotIOStatus)
+    internal enum EnumParts
+    {
+        PARTS_SENSOR_LIGHT = PartsID.Light, PARTS_SENSOR_TOUCH = PartsID.Touch, PARTS_SENSOR_SOUND = PartsID.Sound,
+        PARTS_SENSOR_IR = PartsID.IRReflect, PARTS_SENSOR_ACCEL = PartsID.I2CDevice,
+        PARTS_DEVICE_COLORLED = PartsID.LED, PARTS_DEVICE_IRLED = PartsID.Buzzer
+    };
+
+    // 旧版のアイコン番号 (WelsaDex.stRobotIOStatus)
+    internal enum EnumIconIO
+    {
+        IOID_SENSOR_LIGHT = OptionPartsID.Light, IOID_SENSOR_TOUCH = OptionPartsID.Touch, IOID_SENSOR_SOUND = OptionPartsID.Sound,
+        IOID_SENSOR_IR = OptionPartsID.IRReflect, IOID_SENSOR_ACCEL = OptionPartsID.Accelerometer,
+        IOID_DEV_LED = OptionPartsID.LED, IOID_DEV_BUZZER = OptionPartsID.Buzzer
+    };
+
+    internal enum RobotIO
+    {
+        SensorCount = 8
+    };
+
+    internal static class C
+    {
+        public const int INT_SIZE_BYTE = sizeof(int), ONE_BYTE_MAX_VALUE = byte.MaxValue;
+    }
+
+    internal static class RBKinds
+    {
+        public const int NO_REPEAT = (int)RepeatState.BLANK;
+    }
+
     //センサポート
     internal enum ConnectorType
     {
@@ -28,14 +65,20 @@ namespace ZensaNor
         /// <summary>
         /// InRange shares the value 3 with RANGE_TOP, and OutRange is 4.
         /// </summary>
-        Equal = 0, Bigger, Smaller, RANGE_TOP, InRange = RANGE_TOP, OutRange
+        Equal = 0, Bigger, Smaller, RANGE_TOP, InRange = RANGE_TOP, OutRange, LessThan = Smaller
     };
 
     //演算子
     internal enum LogicID
     {
-        And, Or
+        And, Or, AND = And
     };
+
+    internal static class Switch
+    {
+        public enum Expression { LessThan = ExpressionID.LessThan };
+        public enum Logic { AND = LogicID.AND };
+    }
 
     //なんか必要な数(一枚の画像で異なる図を表現する為)
     internal enum DisplayInfo
@@ -58,14 +101,27 @@ namespace ZensaNor
     //方向
     internal enum DIRECTION
     {
-        Top, CW = Top, CCW
+        Top, CW = Top, CCW, Right = CW, Forward = CW
     };
 
     //DCモーター端子
     internal enum DCMOTOR
     {
-        Top, MOTOR1 = Top, MOTOR2
+        Top, MOTOR1 = Top, MOTOR2, FIRST = MOTOR1, SECOND = MOTOR2
     };
+
+    internal static class MoveProperties
+    {
+        public enum StopMode { Coast = STOPMODE.Coast };
+        public enum Direction { Right = DIRECTION.Right };
+    }
+
+    internal static class DCMotorProperties
+    {
+        public enum StopMode { Coast = STOPMODE.Coast };
+        public enum Direction { Forward = DIRECTION.Forward };
+        public enum Port { FIRST = DCMOTOR.FIRST, SECOND = DCMOTOR.SECOND };
+    }
 
     //モード
     internal enum RepeatState
@@ -89,6 +145,7 @@ namespace ZensaNor
 
         SensorTop = 0x00000400,
         SensorUnit = 0x00000400, SensorPair,
+        sensorType = SensorUnit, sensors2Type = SensorPair, logicType = noCondition, SubfuncTop = SubMenuTop,
 
         RepeatTop = 0x00000800,
         RepStart = 0x00000800, RepTime,
@@ -177,4 +234,29 @@ namespace ZensaNor
         ServoMotor7, 
         ServoMotor8
     };
+
+    // テストモードの動作コマンド
+    internal enum ActCommand : byte
+    {
+        MOVE_FORWARD = TestModeIConID.Forward, MOVE_BACWARD = TestModeIConID.Backward,
+        MOVE_BROADLY_RIGHT = TestModeIConID.ForwardRight, MOVE_NARROWLY_RIGHT = TestModeIConID.BackwardRight,
+        MOVE_BROADLY_LEFT = TestModeIConID.ForwardLeft, MOVE_NARROWLY_LEFT = TestModeIConID.BackwardLeft,
+        MOVE_TURN_RIGHT = TestModeIConID.ClockWise, MOVE_TURN_LEFT = TestModeIConID.CounterClockWise,
+        MOVE_STOP = TestModeIConID.Stop
+    };
+
+    // ブロックID (InstructionID の値, NOP は空きスロット)
+    internal static class BlockID
+    {
+        public const int NOP = -1, MELOPEND = -2;
+        public const int Action = (int)InstructionID.ActionTop, endCondition = (int)InstructionID.noCondition;
+        public const int DC = (int)InstructionID.ADCMotor, SVM = (int)InstructionID.SvmMulti;
+        public const int SENS = (int)InstructionID.SensorUnit, SENS_UV = (int)InstructionID.SensorPair;
+        public const int LED = (int)InstructionID.LED, SOUND = (int)InstructionID.Buzzer, MELO = (int)InstructionID.Melody;
+        public const int WAIT = (int)InstructionID.Wait, SW_BOARD = (int)InstructionID.SubMenuTop;
+        public const int BLOCK_ID_MOVE_FORWARD = (int)InstructionID.AFwd, BLOCK_ID_STOP = (int)InstructionID.AStop;
+        public const int BLOCK_ID_MOVE_BROADLY_LEFT = (int)InstructionID.ALeft, BLOCK_ID_MOVE_BROADLY_RIGHT = (int)InstructionID.ARight;
+        public const int BLOCK_ID_MOVE_NARROWLY_LEFT = (int)InstructionID.ABLeft, BLOCK_ID_MOVE_NARROWLY_RIGHT = (int)InstructionID.ABRight;
+        public const int BLOCK_ID_MOVE_BACKWARD = (int)InstructionID.ABack, BLOCK_ID_TURNROUND = (int)InstructionID.ARotation;
+    }
 }

@@ -614,6 +614,8 @@ namespace ZensaNor
             // 
             resources.ApplyResources(this.tsmiSerial, "tsmiSerial");
             this.tsmiSerial.Name = "tsmiSerial";
+            this.tsmiSerial.DropDownItems.Add("");
+            this.tsmiSerial.DropDownOpened += new System.EventHandler(this.tsmi_DropDownOpened);
             // 
             // ヘルプHToolStripMenuItem
             // 

@@ -577,7 +577,7 @@ namespace ZensaNor
             PopMenuData();
 
             // 多重選択機能をリセット
-            Menu.resetMultiSelect();
+            ZensaNor.Menu.resetMultiSelect();
         }
 
         /// スタック配列のデータを書き戻すメソッド
@@ -718,7 +718,7 @@ namespace ZensaNor
             displayPropertyControl(null, false);
 
             // 複数選択プロパティ変更モード解除
-            Menu.resetMultiSelect();
+            ZensaNor.Menu.resetMultiSelect();
             // A reset counts as an unsaved change.
             isFileModified = true;
 

@@ -543,6 +543,7 @@ namespace ZensaNor
             // 初期化
             lstSrc.Add("void setup(void) {");
             initPinState(ref lstSrc);
+            registerIRValue(ref lstSrc);
             lstSrc.Add("");
             setCalibration(ref lstSrc);
             lstSrc.Add("");

@@ -307,18 +307,6 @@ namespace ZensaNor {
                 this.Text = Properties.Resources.str_software_name + ": " + Properties.Resources.str_file_name_new;
             }
 
-            //引数にファイル名が書かれていた時は読み込む
-            if (args.Length >= 2) {
-                foreach (string s in args) {
-                    if (s.Substring(0, 2) == "-F") {
-                        // The file name follows "-F" directly with no space, so "-Fprog.dat" opens
-                        // prog.dat.
-                        string FileName = s.Substring(2, s.Length - 2);
-                        openFile(FileName);
-                    }
-                }
-            }
-
             //非表示操作
             lbStduinoConnection.Visible = false;
             言語ToolStripMenuItem.Visible = false;
@@ -412,6 +400,18 @@ namespace ZensaNor {
 
             // IR data is read after the menus and panels are built.
             readIRiniFile();
+
+            //引数にファイル名が書かれていた時は読み込む
+            if (args.Length >= 2) {
+                foreach (string s in args) {
+                    if (s.Substring(0, 2) == "-F") {
+                        // The file name follows "-F" directly with no space, so "-Fprog.dat" opens
+                        // prog.dat.
+                        string FileName = s.Substring(2, s.Length - 2);
+                        openFile(FileName);
+                    }
+                }
+            }
 
             //20120216 リサイズ中のプログラム画像再描画対策。
             this.ResizeBegin += new EventHandler(FrmMainWindow_ResizeBegin);
@@ -515,14 +515,14 @@ namespace ZensaNor {
                 if (isClick & svmRTSettingMode) {
                     // Below maximum speed, all servos are moved together in one synchronized
                     // packet. At maximum speed, each port gets its own immediate command instead.
-                    if ((!propMultiSvMotor.isMax(pb.servoMotorSpeed))) {
+                    if ((!propMultiSvMotor.isMax(pb.multiServoMotorsMoveSpeed))) {
                         int useSvNum = 0, sendSvSpeed, calcMaxRange; //使用サーボ数, サーボ速度, 最大移動角度
                         for (int i = 0; i < 8; i++) {
                             if (fPortUsed[i]) {
                                 useSvNum++;
                             }
                         }
-                        sendSvSpeed = propMultiSvMotor.getDelayTime(pb.servoMotorSpeed);
+                        sendSvSpeed = propMultiSvMotor.getDelayTime(pb.multiServoMotorsMoveSpeed);
                         // Packet layout is [count, speed, port indices…, angles…]. For example,
                         // ports 1 and 3 give [2, speed, 1, 3, angle1, angle3], and sendData[0]
                         // locates the angle half.

@@ -128,8 +128,8 @@ namespace ZensaNor
             // Creating right-click menu
             cmsMenu = new ContextMenuStrip();
             tsmItem1 = new ToolStripMenuItem(Properties.Resources.str_cms_clr);
-            tsmItem2 = new ToolStripMenuItem(Properties.Resources.str_cms_del);
-            tsmItem3 = new ToolStripMenuItem(Properties.Resources.str_cms_ins);
+            tsmItem2 = new ToolStripMenuItem(Properties.Resources.str_cms_ins);
+            tsmItem3 = new ToolStripMenuItem(Properties.Resources.str_cms_del);
             cmsMenu.Items.Add(tsmItem1);
             cmsMenu.Items.Add("-");
             cmsMenu.Items.Add(tsmItem2);
@@ -491,7 +491,7 @@ namespace ZensaNor
                 {
                     cb.BackColor = Color.Transparent;
                     cb.BorderStyle = BorderStyle.None;
-                    cb.sensorConditionIconIdex = (uint)PartsID.noConditionIconIndex;
+                    cb.sensorConditionIconIdex = (uint)ConditionIcon.noConditionIconIndex;
                     cb.nBlockID = (int)InstructionID.noConditionTop;
                     cb.fDisable = false;
                     cb.condition1Visible = false;
@@ -529,7 +529,7 @@ namespace ZensaNor
                         {
                             c_target.BackColor = Color.Transparent;
                             c_target.BorderStyle = BorderStyle.None;
-                            c_target.sensorConditionIconIdex = (uint)PartsID.noConditionIconIndex;
+                            c_target.sensorConditionIconIdex = (uint)ConditionIcon.noConditionIconIndex;
                             c_target.nBlockID = (int)InstructionID.noConditionTop;
                             c_target.fDisable = false;
                             c_target.condition1Visible = false;
@@ -548,7 +548,7 @@ namespace ZensaNor
                 {
                     cb.BackColor = Color.Transparent;
                     cb.BorderStyle = BorderStyle.None;
-                    cb.sensorConditionIconIdex = (uint)PartsID.noConditionIconIndex;
+                    cb.sensorConditionIconIdex = (uint)ConditionIcon.noConditionIconIndex;
                     cb.nBlockID = (int)InstructionID.noConditionTop;
                     cb.fDisable = false;
                     cb.condition1Visible = false;
@@ -571,8 +571,8 @@ namespace ZensaNor
 
                     // Initialize movement property information
                     tb.moveSpeed = 10;
-                    tb.moveStopMode = (uint)MoveProperties.StopMode.Coast;
-                    tb.rotateDirection = (uint)MoveProperties.Direction.Right;
+                    tb.moveStopMode = (int)MoveProperties.StopMode.Coast;
+                    tb.rotateDirection = (int)MoveProperties.Direction.Right;
                     tb.moveTime = 1000;
                     // A stop block shows no speed mini-icon. Other moves show speed minus 1
                     // because the icons are 0-based, so speed 10 uses icon 9.
@@ -602,8 +602,8 @@ namespace ZensaNor
 
                     // Initialize DC motor movement properties
                     tb.dcMotorSpeed = 10;
-                    tb.dcMotorStopMode = (uint)DCMotorProperties.StopMode.Coast;
-                    tb.dcMotorDirection = (uint)DCMotorProperties.Direction.Forward;
+                    tb.dcMotorStopMode = (int)DCMotorProperties.StopMode.Coast;
+                    tb.dcMotorDirection = (int)DCMotorProperties.Direction.Forward;
                     tb.dcMotorPort = 0;
                     tb.dcMotorTime = 1000;
                     tb.setDCMotorNumberMiniIcon(tb.dcMotorPort);
@@ -952,7 +952,7 @@ namespace ZensaNor
 
             if (id == InstructionID.noConditionTop)
             {
-                tb.sensorConditionIconIdex = (uint)PartsID.noConditionIconIndex;
+                tb.sensorConditionIconIdex = (uint)ConditionIcon.noConditionIconIndex;
                 tb.nBlockID = (int)info.nID;
                 ((FrmMainWindow)(Parent)).displayPropertyControl(tb, false);
                 tb.condition1Visible = false;
@@ -961,7 +961,7 @@ namespace ZensaNor
             // Sensor Condition Settings
             else if (id == InstructionID.SensorTop)
             {
-                tb.sensorConditionIconIdex = (uint)PartsID.SensorConditionIconIndex;
+                tb.sensorConditionIconIdex = (uint)ConditionIcon.SensorConditionIconIndex;
                 tb.nBlockID = (int)info.nID;
                 tb.sensor1PinIndex = 0;
                 tb.sensor1Kind = IOStat.getSensorKind(0);
@@ -980,7 +980,7 @@ namespace ZensaNor
             // Sensor AND condition setting
             else if (id == InstructionID.SensorPair)
             {
-                tb.sensorConditionIconIdex = (uint)PartsID.SensorPairIconIndex;
+                tb.sensorConditionIconIdex = (uint)ConditionIcon.SensorPairIconIndex;
                 tb.nBlockID = (int)info.nID;
                 // A pair block joins its two sensors with AND by default.
                 tb.nLogic = (int)Switch.Logic.AND;

@@ -172,7 +172,7 @@ namespace ZensaNor
         private void nudTimer_ValueChanged(object sender, EventArgs e)
         {
             decimal value = this.nudTimer.Value;
-            targetBlock.moveTime = (int)((decimal)value * 1000);
+            targetBlock.dcMotorTime = (int)((decimal)value * 1000);
             // The icon gets whole seconds, truncated: 2.5 gives 2 and 0.5 gives 0.
             targetBlock.setDCMotorTimeMiniIcon((int)value);
         }

@@ -498,7 +498,7 @@ namespace ZensaNor
                     {
                         if (prop.fI2C1Used)
                         {
-                            ValueTypeI2C.ValueInfoI2C[] values = ValueTypeI2C.getValues(0x100);
+                            List<ValueTypeI2C.ValueInfoI2C> values = ValueTypeI2C.getValues(0x100);
                             foreach (ValueTypeI2C.ValueInfoI2C valueI2C in values)
                             {
                                 this.cmbbSensor1.Items.Add("A4/A5 " + valueI2C.name);
@@ -508,7 +508,7 @@ namespace ZensaNor
 
                         if (prop.fI2C2Used)
                         {
-                            ValueTypeI2C.ValueInfoI2C[] values = ValueTypeI2C.getValues(0x200);
+                            List<ValueTypeI2C.ValueInfoI2C> values = ValueTypeI2C.getValues(0x200);
                             foreach (ValueTypeI2C.ValueInfoI2C valueI2C in values)
                             {
                                 this.cmbbSensor1.Items.Add("A4/A5 " + valueI2C.name);
@@ -518,7 +518,7 @@ namespace ZensaNor
 
                         if (prop.fI2C3Used)
                         {
-                            ValueTypeI2C.ValueInfoI2C[] values = ValueTypeI2C.getValues(0x300);
+                            List<ValueTypeI2C.ValueInfoI2C> values = ValueTypeI2C.getValues(0x300);
                             foreach (ValueTypeI2C.ValueInfoI2C valueI2C in values)
                             {
                                 this.cmbbSensor1.Items.Add("A4/A5 " + valueI2C.name);
@@ -759,7 +759,7 @@ namespace ZensaNor
         {
             int index = -1;
 
-            switch (StuduinoPart.getPart((PartsID)sensKind).ID)
+            switch ((PartsID)StuduinoPart.getPart((PartsID)sensKind).ID)
             {
                 case PartsID.InDeviceTop: index = 0; break;
                 case PartsID.Light: index = 1; break;

@@ -95,6 +95,7 @@ namespace ZensaNor
 
     public class RepeatInfo
     {
+        public enum STATUS { INACTIVE = RepeatState.BLANK, SETTING = RepeatState.STARTED, DISABLE = RepeatState.FINISHED };
         public MyPictureBox start;
         public MyPictureBox end;
         public int loopNumber;

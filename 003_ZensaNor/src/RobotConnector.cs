@@ -355,7 +355,7 @@ namespace ZensaNor
             // 0x6A.
             d2 = (byte)((stopmode << 6) | (direct << 5) | (port << 4) | (speed));   // port,speed
             // This is sent in 100 ms steps, so 1500 gives 15. The cast keeps only the low byte.
-            d3 = (byte)(pb.moveTime / 100);      // 移動時間
+            d3 = (byte)(pb.dcMotorTime / 100);      // 移動時間
             
             // There is one attempt only, so a missed reply returns NO_RESPONSE at once.
             ushort ret = syncSend(new byte[]{d1,d2,d3}, 1, false);

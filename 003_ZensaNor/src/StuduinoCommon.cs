@@ -228,7 +228,7 @@ namespace ZensaNor
 				return null;
 			}
 
-			return mPartList.Find(x => x.ID == PartsID.Ultrasonic);
+			return mPartList.Find(x => x.ID == (int)PartsID.Ultrasonic);
 		}
 
 		/// <summary>
@@ -259,8 +259,8 @@ namespace ZensaNor
 		/// </summary>
 		public static partInfo getPart(PartsID id)
 		{
-			partInfo part = mPartList.Find(x => x.ID == id);
-			if (id == I2CDevice.ID)
+			partInfo part = mPartList.Find(x => x.ID == (int)id);
+			if ((int)id == I2CDevice.ID)
 			{
 				if (FrmMainWindow.stRobotIOConf.fI2C1Used)
 				{
@@ -430,13 +430,13 @@ namespace ZensaNor
 	/// </summary>
 	class partInfo
 	{
-		public PartsID ID { get; private set; }
+		public int ID { get; private set; }
 		public string Name { get; private set; }
 		public ConnectorType connectorType { get; private set; }
 		public PartType partType { get; private set; }
 		public partInfo(PartsID id, string name, ConnectorType connectorType, PartType partType)
 		{
-			ID = id;
+			ID = (int)id;
 			Name = name;
 			this.connectorType = connectorType;
 			this.partType = partType;
@@ -486,6 +486,7 @@ namespace ZensaNor
 
 	class ValueTypeI2C
 	{
+		public static class ValueType { public const int I2C1 = 0x100, I2C2 = 0x200, I2C3 = 0x300; }
 		private static List<ValueInfoI2C> mValueTypeList;
 
 		private ValueTypeI2C()
