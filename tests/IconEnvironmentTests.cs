@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZensaNor;
+
+namespace Tests
+{
+    // 003: the icon environment's jobs, through its own window, menus and dialogs.
+    public class IconEnvironmentTests
+    {
+        public IconEnvironmentTests() { Icon.Install(); }
+
+        [Fact]
+        public void StartsThroughProgramAndLaysOutPaletteAndRows()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow shown = null;
+                Exception checks = null;
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    Application.Idle -= idle;
+                    shown = (FrmMainWindow)Application.OpenForms[0];
+                    try
+                    {
+                        PictureBox fwd = Icon.Get<PictureBox>(shown, "pbFwd");
+                        Assert.True(fwd.Visible);
+                        Assert.Equal(new System.Drawing.Size(58, 58), fwd.Size);
+                        Assert.True(Icon.Get<Dictionary<string, bool>>(shown, "pbDic")["pbFwd"]);
+                        Assert.Equal(24, Icon.MainMenu(shown).lstInstSet.Count);
+                        Assert.Equal(8, Icon.Get<ZensaNor.Menu>(shown, "subMenu1").lstInstSet.Count);
+                        TabControl tabs = Icon.Get<TabControl>(shown, "tbMenu");
+                        Assert.Equal(3, tabs.TabPages.Count);
+                        Assert.True(tabs.Bottom < Icon.Get<UserControl>(shown, "propNone").Top);
+                    }
+                    catch (Exception ex) { checks = ex; }
+                    shown.Close();
+                };
+                Application.Idle += idle;
+                Icon.Call(typeof(FrmMainWindow).Assembly.GetType("ZensaNor.Program"), "Main", new object[] { new[] { "en" } });
+                Assert.NotNull(shown);
+                if (checks != null) throw checks;
+            });
+        }
+
+        // A row of different blocks with properties set; returns the blocks' records.
+        static int[][] BuildRow(FrmMainWindow w)
+        {
+            ZensaNor.Menu menu = Icon.MainMenu(w);
+            ActionPictureBox move = Icon.Drop(menu, 0, (int)0x107);          // turn on the spot
+            move.moveSpeed = 7; move.moveStopMode = 0; move.rotateDirection = 1; move.moveTime = 2500;
+            ActionPictureBox dc = Icon.Drop(menu, 1, 0x3000);
+            dc.dcMotorPort = 1; dc.dcMotorSpeed = 4; dc.dcMotorDirection = 1; dc.dcMotorTime = 3200;
+            ActionPictureBox servo = Icon.Drop(menu, 2, 0x4001);
+            servo.setMultiServoMotorDegree(2, 135); servo.multiServoMotorsMoveSpeed = 12;
+            ActionPictureBox led = Icon.Drop(menu, 3, 0x5000);
+            led.ledLight = 1;
+            ActionPictureBox buzzer = Icon.Drop(menu, 4, 0x6000);
+            buzzer.bzrSelectKeyPosition = 9; buzzer.bzrSelectScale = 440; buzzer.bzrTimes = 400;
+            ActionPictureBox melody = Icon.Drop(menu, 5, 0x6001);
+            melody.mldyTempo = 2; melody.codeNum = 2;
+            melody.setMelodyCode(0, 12); melody.setMelodyNote(0, 3); melody.setMelodyCode(1, 14); melody.setMelodyNote(1, 9);
+            ActionPictureBox wait = Icon.Drop(menu, 6, 0x7000);
+            wait.waittime = 3723000;
+            Icon.Drop(menu, 7, 0x1001);                                      // call sub-menu 2
+            int[][] records = new int[8][];
+            for (int i = 0; i < 8; i++) records[i] = Icon.Record(menu.lstInstSet[i].pbAction);
+            return records;
+        }
+
+        [Fact]
+        public void ProgramSurvivesSaveOpenAndUndo()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow w = Icon.Window();
+                int[][] saved = BuildRow(w);
+                Assert.Equal(0x107, saved[0][0]);
+                Assert.Equal(4, Icon.MainMenu(w).lstInstSet[3].pbAction.ledPort);  // the LED pin, A4
+                string file = Icon.SaveProgram(w, "row.ipd");
+
+                FrmMainWindow other = Icon.Window();
+                Assert.True((bool)Icon.Call(other, "openFile", file));
+                for (int i = 0; i < saved.Length; i++)
+                    Assert.Equal(saved[i], Icon.Record(Icon.MainMenu(other).lstInstSet[i].pbAction));
+
+                // a drop over the turn block, then undo, restores every property of the row
+                Icon.Call(w, "PushMenuData");
+                Icon.Drop(Icon.MainMenu(w), 0, 0x100);
+                Assert.Equal(0x100, Icon.MainMenu(w).lstInstSet[0].pbAction.nBlockID);
+                Icon.Call(w, "tsmiUndo_Click", null, EventArgs.Empty);
+                for (int i = 0; i < saved.Length; i++)
+                    Assert.Equal(saved[i], Icon.Record(Icon.MainMenu(w).lstInstSet[i].pbAction));
+            });
+        }
+
+        [Fact]
+        public void StartsInHiraganaModeOnAProgramHoldingIRCodes()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow w = Icon.Window();
+                FrmMainWindow.orderIR.Add(0x10EFu);
+                FrmMainWindow.lstIR.Add(0x10EFu, "up");
+                Icon.Call(w, "outputIRInfoToFile");
+                string file = Icon.SaveProgram(w, "ir.ipd");
+                FrmMainWindow.orderIR.Clear();
+                FrmMainWindow.lstIR.Clear();
+
+                FrmMainWindow opened = Icon.Window("en", "-H", "-F" + file);
+                Assert.True(FrmMainWindow.hiraganaMode);
+                Assert.Equal(new List<uint> { 0x10EFu }, FrmMainWindow.orderIR);
+                Assert.EndsWith("ir.ipd", opened.Text);
+            });
+        }
+
+        [Fact]
+        public void MelodyPanelEditsReachTheBlock()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow w = Icon.Window();
+                ActionPictureBox melody = Icon.Drop(Icon.MainMenu(w), 0, 0x6001);
+                PropertyMelody panel = Icon.Get<PropertyMelody>(w, "propMelody");
+                Assert.Equal(5, melody.bzrPort);                 // the only buzzer pin, A5
+                ComboBox[] notes = Icon.Get<ComboBox[]>(panel, "cbNote");
+                ComboBox[] codes = Icon.Get<ComboBox[]>(panel, "cbCode");
+                notes[0].SelectedIndex = 4;                        // quarter note
+                codes[0].SelectedIndex = 9;                        // A4
+                notes[1].SelectedIndex = 11;                       // quarter rest
+                Icon.Get<ComboBox>(panel, "cbTempo").SelectedIndex = 1;
+
+                Assert.Equal(2, melody.codeNum);
+                Assert.Equal(3, melody.getMelodyNote(0));
+                Assert.Equal(9, melody.getMelodyCode(0));
+                Assert.Equal(10, melody.getMelodyNote(1));
+                Assert.Equal(-1, melody.getMelodyNote(2));
+                Assert.Equal(1, melody.mldyTempo);
+
+                notes[0].SelectedIndex = 0;                        // an empty first note ends the melody
+                Assert.Equal(0, melody.codeNum);
+                Assert.Equal(-1, melody.getMelodyNote(1));
+            });
+        }
+    }
+}
+
+namespace Tests
+{
+    public class IconRulesTests
+    {
+        public IconRulesTests() { Icon.Install(); }
+
+        [Fact]
+        public void PartsConfigurationEnablesAndDisablesPaletteAndBlocks()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow w = Icon.Window();
+                ActionPictureBox fwd = Icon.Drop(Icon.MainMenu(w), 0, 0x100);
+                ActionPictureBox led = Icon.Drop(Icon.MainMenu(w), 1, 0x5000);
+                ActionPictureBox dc = Icon.Drop(Icon.MainMenu(w), 2, 0x3000);
+                dc.dcMotorPort = 1;
+                bool reported = false;
+                Icon.Answering(f =>
+                {
+                    Configure dlg = f as Configure;
+                    if (dlg == null) { reported = true; return; }       // the report of what changed
+                    Icon.Get<CheckBox[]>(dlg, "chkDC")[1].Checked = false;       // M2 removed
+                    Icon.Get<CheckBox[]>(dlg, "chkSensor")[4].Checked = false;   // the LED on A4 removed
+                    Icon.Get<Button>(dlg, "btOK").PerformClick();
+                }, () => Icon.Call(w, "tsmiPinCnf_Click", null, EventArgs.Empty));
+
+                Assert.False(FrmMainWindow.stRobotIOConf.fDCMotor2Used);
+                Assert.False(FrmMainWindow.stRobotIOConf.fSns5Used);
+                Dictionary<string, bool> palette = Icon.Get<Dictionary<string, bool>>(w, "pbDic");
+                Assert.False(palette["pbFwd"]);
+                Assert.True(palette["pbDCMotor"]);
+                Assert.False(palette["pbLED"]);
+                Assert.True(palette["pbBuzzer"]);
+                Assert.True(fwd.fDisable);
+                Assert.True(led.fDisable);
+                Assert.False(dc.fDisable);
+                Assert.Equal(0, dc.dcMotorPort);                   // moved to the remaining motor, M1
+                Assert.True(reported);
+            });
+        }
+
+        [Fact]
+        public void CalibrationIsReadFromTheIniFilesWithinItsRanges()
+        {
+            File.WriteAllBytes(Path.Combine(Icon.Common, "sv_offset_ini"), new byte[] { 5, 0xFB, 20, 0, 0, 0, 0, 0xF1 });
+            File.WriteAllBytes(Path.Combine(Icon.Common, "dc_calib_ini"), new byte[] { 80, 30 });
+            byte[] sensor = new byte[18];
+            BitConverter.GetBytes((short)-12).CopyTo(sensor, 0);
+            BitConverter.GetBytes((short)3).CopyTo(sensor, 2 + 2 * 7);
+            File.WriteAllBytes(Path.Combine(Icon.Common, "sensor_calib_ini"), sensor);
+            Icon.Run(() =>
+            {
+                Icon.Window();
+                ServoOffset offsets = FrmMainWindow.svOffset;
+                Assert.Equal(new[] { 5, -5, 0, 0, 0, 0, 0, -15 }, offsets.getValues());
+                Assert.Equal(80, offsets.getDCCalibInfo().calibM1);
+                Assert.Equal(100, offsets.getDCCalibInfo().calibM2);
+                Assert.Equal(-12, offsets.offsetGyro);
+                Assert.Equal(3, offsets.offsetTemp2[7]);
+            });
+        }
+
+        [Fact]
+        public void MedianKeepsTheLastSamplesAndIsZeroWhenEmpty()
+        {
+            DataStorage samples = new DataStorage(3);
+            Assert.Equal(0, samples.getMedian());
+            samples.push(5); samples.push(900); samples.push(7);
+            Assert.Equal(7, samples.getMedian());
+            samples.push(1); samples.push(2);                        // 5 and 900 have left the window
+            Assert.Equal(2, samples.getMedian());
+        }
+
+        [Fact]
+        public void SensorKindAtAPinFollowsPortButtonAndUltrasonic()
+        {
+            stRobotIOStatus io = new stRobotIOStatus();               // buttons on A0-A3, LED A4, buzzer A5, light A6, A7
+            Assert.Equal((int)PartsID.Button, io.getSensorKind(0));
+            Assert.Equal((int)PartsID.LED, io.getSensorKind(4));
+            Assert.Equal((int)PartsID.Light, io.getSensorKind(7));
+            io.fSns1Used = true; io.nSns1Kind = (int)PartsID.Touch;
+            Assert.Equal((int)PartsID.Touch, io.getSensorKind(0));  // a used port wins over its button
+            io.fBtn2Used = false;
+            Assert.Equal(-1, io.getSensorKind(1));
+            io.fUltrasonic = true;
+            Assert.Equal((int)PartsID.Ultrasonic, io.getSensorKind(1));
+            Assert.Equal(-1, io.getSensorKind(2 + 0x100));           // an I2C value id is no pin
+        }
+    }
+}

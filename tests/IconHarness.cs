@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZensaNor;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    // Runs the icon environment's own code as the program does: an install tree (icon/ as the
+    // working directory, common/ beside it), windows on a UI thread, private members by reflection.
+    static class Icon
+    {
+        public static string Root, Common;
+
+        // A fresh install tree; the working directory becomes its icon/ folder.
+        public static void Install()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "icon-test-" + Guid.NewGuid().ToString("N"));
+            Common = Path.Combine(Root, "common");
+            Directory.CreateDirectory(Path.Combine(Root, "icon", "etc"));
+            Directory.CreateDirectory(Common);
+            Directory.SetCurrentDirectory(Path.Combine(Root, "icon"));
+            SetStatic(typeof(FrmMainWindow), "hiraganaMode", false);
+        }
+
+        // Runs body on an STA thread, as Program.Main does, and rethrows what it threw.
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread t = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(120000), "UI thread timed out");
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        // While body runs, each modal dialog that opens is handed to answer once (a message box
+        // that answer leaves open is closed with OK).
+        public static void Answering(Action<Form> answer, Action body)
+        {
+            var seen = new System.Collections.Generic.HashSet<Form>();
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal && seen.Add(f)) { answer(f); if (f.Visible && !(f is FrmMainWindow)) f.DialogResult = DialogResult.OK; return; }
+            };
+            Application.Idle += idle;
+            try { body(); } finally { Application.Idle -= idle; }
+        }
+
+        public static FrmMainWindow Window(params string[] args)
+        {
+            FrmMainWindow w = new FrmMainWindow(args.Length == 0 ? new[] { "en" } : args);
+            w.CreateControl();
+            return w;
+        }
+
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            Type t = target as Type ?? target.GetType();
+            foreach (MethodInfo m in t.GetMethods(All))
+                if (m.Name == name && m.GetParameters().Length == args.Length)
+                {
+                    try { return m.Invoke(target is Type ? null : target, args); }
+                    catch (TargetInvocationException e) { throw e.InnerException; }
+                }
+            throw new MissingMethodException(t.Name, name);
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            Type t = target.GetType();
+            FieldInfo f = t.GetField(name, All);
+            if (f != null) return (T)f.GetValue(target);
+            return (T)t.GetProperty(name, All).GetValue(target);
+        }
+
+        public static void SetStatic(Type t, string name, object value)
+        {
+            t.GetProperty(name, All).SetValue(null, value);
+        }
+
+        public static ZensaNor.Menu MainMenu(FrmMainWindow w) { return Get<ZensaNor.Menu>(w, "mainMenu"); }
+
+        // Drops a palette block (an InstructionID value) into slot `slot` of a menu, through the
+        // menu's own drop handler.
+        public static ActionPictureBox Drop(ZensaNor.Menu menu, int slot, int instructionId)
+        {
+            Assembly asm = typeof(FrmMainWindow).Assembly;
+            Type dataType = asm.GetType("ZensaNor.DragDropDataAction");
+            object data = Activator.CreateInstance(dataType);
+            FieldInfo id = dataType.GetField("nID", All);
+            id.SetValue(data, Enum.ToObject(id.FieldType, instructionId));
+            ActionPictureBox target = menu.lstInstSet[slot].pbAction;
+            DragEventArgs e = new DragEventArgs(new DataObject(dataType.FullName, data), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
+            Call(menu, "pbAction_DragDrop", target, e);
+            return target;
+        }
+
+        public static string SaveProgram(FrmMainWindow w, string name)
+        {
+            string path = Path.Combine(Root, name);
+            using (FileStream fs = new FileStream(path, FileMode.Create))
+                Call(w, "saveToFile", fs);
+            return path;
+        }
+
+        public static int[] Record(ActionPictureBox block)
+        {
+            int[] n;
+            block.getBlockProperties(out n);
+            return n;
+        }
+    }
+}
