@@ -1019,9 +1019,9 @@ namespace NorroMex
         {
             ProcessStartInfo pInfo = new ProcessStartInfo();
             pInfo.Arguments = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
-            pInfo.FileName = "\"" + new Uri(exeRootPath, pathToIcon).LocalPath + EXE_ICON + "\"";
+            pInfo.FileName = new Uri(exeRootPath, pathToIcon).LocalPath + EXE_ICON;
             pInfo.UseShellExecute = false;
-            pInfo.WorkingDirectory = pathToIcon;
+            pInfo.WorkingDirectory = new Uri(exeRootPath, pathToIcon).LocalPath;
             if (fileName != null)
             {
                 pInfo.Arguments = pInfo.Arguments + " -F\"" + fileName + "\"";
@@ -1088,7 +1088,7 @@ namespace NorroMex
             compilerInfo.FileName = new Uri(exeRootPath, "block/java/bin/javaw.exe").LocalPath;
             compilerInfo.Arguments = "\"-jar\" \"BoardManager.jar\" \"-v:2\"";
             compilerInfo.UseShellExecute = false;
-            compilerInfo.WorkingDirectory = pathToBlock;
+            compilerInfo.WorkingDirectory = scratchIniDir.LocalPath;
             Process compiler = Process.Start(compilerInfo);
 
             // APPLETの起動
@@ -1096,7 +1096,7 @@ namespace NorroMex
             p.UseShellExecute = false;
             p.FileName = new Uri(exeRootPath, pathToBlock).LocalPath + EXE_BLOCK;
             p.Arguments = "Block.image";
-            p.WorkingDirectory = pathToBlock;
+            p.WorkingDirectory = scratchIniDir.LocalPath;
 
             //本アプリケーションを非表示にする
             this.Visible = false;
@@ -1117,6 +1117,9 @@ namespace NorroMex
                     string startInfo = new Uri(startupIniDir, INI_STARTUP).LocalPath;
                     string cultureName = line.Substring(line.IndexOf('=') + 1);
                     this.french50 = cultureName == "fr_brinotro" ? true : false;
+                    // ブロック側の言語コード (ja_HIRA, zh_CN, zh_TW) を起動時の設定 (hira, zh-CN, zh-TW) にする
+                    if (cultureName == "ja_HIRA") cultureName = "hira";
+                    else if (!this.french50) cultureName = cultureName.Replace('_', '-');
                     string config = "lang=" + cultureName;
                     try
                     {
@@ -1212,7 +1215,7 @@ namespace NorroMex
         {
             Uri uriPath = new Uri(userDocPath, "studuino/data/videos/wmv/" + name + ".wmv");
             string filePath = uriPath.LocalPath;
-            string comparePath = "*wmv/" + name + ".pdf";
+            string comparePath = "*wmv/" + name + ".wmv";
             if (File.Exists(filePath))
             {
                 if (!compareSHA1(filePath, comparePath))
