@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -16,15 +17,27 @@ namespace Tests
     {
         public static string Root, Common;
 
-        // A fresh install tree; the working directory becomes its icon/ folder.
-        public static void Install()
+        // A fresh install tree; the working directory becomes its icon/ folder. With tools, the
+        // whole tree of install.sh, toolchain and board libraries included.
+        public static void Install(bool tools = false)
         {
             Root = Path.Combine(Path.GetTempPath(), "icon-test-" + Guid.NewGuid().ToString("N"));
             Common = Path.Combine(Root, "common");
+            if (tools)
+                Process.Start(new ProcessStartInfo("bash", "install.sh " + Root) { WorkingDirectory = Repo(), UseShellExecute = false }).WaitForExit();
             Directory.CreateDirectory(Path.Combine(Root, "icon", "etc"));
             Directory.CreateDirectory(Common);
             Directory.SetCurrentDirectory(Path.Combine(Root, "icon"));
             SetStatic(typeof(FrmMainWindow), "hiraganaMode", false);
+            FrmMainWindow.orderIR.Clear();
+            FrmMainWindow.lstIR.Clear();
+        }
+
+        public static string Repo()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "install.sh"))) dir = Path.GetDirectoryName(dir);
+            return dir;
         }
 
         // Runs body on an STA thread, as Program.Main does, and rethrows what it threw.
@@ -89,17 +102,30 @@ namespace Tests
         public static ZensaNor.Menu MainMenu(FrmMainWindow w) { return Get<ZensaNor.Menu>(w, "mainMenu"); }
 
         // Drops a palette block (an InstructionID value) into slot `slot` of a menu, through the
-        // menu's own drop handler.
+        // menu's own drop handler: an action, a condition (DragDropDataSpan) or a repeat block.
         public static ActionPictureBox Drop(ZensaNor.Menu menu, int slot, int instructionId)
         {
-            Assembly asm = typeof(FrmMainWindow).Assembly;
-            Type dataType = asm.GetType("ZensaNor.DragDropDataAction");
+            return (ActionPictureBox)Drop(menu, menu.lstInstSet[slot].pbAction, "DragDropDataAction", "pbAction_DragDrop", instructionId);
+        }
+
+        public static CondPictureBox DropCondition(ZensaNor.Menu menu, int slot, int instructionId)
+        {
+            return (CondPictureBox)Drop(menu, menu.lstInstSet[slot].pbCondition, "DragDropDataSpan", "pbCondition_DragDrop", instructionId);
+        }
+
+        public static void DropRepeat(ZensaNor.Menu menu, int slot, int instructionId)
+        {
+            Drop(menu, menu.lstInstSet[slot].pbRepeat, "DragDropDataRepeat", "pbRepeat_DragDrop", instructionId);
+        }
+
+        static MyPictureBox Drop(ZensaNor.Menu menu, MyPictureBox target, string dataTypeName, string handler, int instructionId)
+        {
+            Type dataType = typeof(FrmMainWindow).Assembly.GetType("ZensaNor." + dataTypeName);
             object data = Activator.CreateInstance(dataType);
             FieldInfo id = dataType.GetField("nID", All);
             id.SetValue(data, Enum.ToObject(id.FieldType, instructionId));
-            ActionPictureBox target = menu.lstInstSet[slot].pbAction;
             DragEventArgs e = new DragEventArgs(new DataObject(dataType.FullName, data), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
-            Call(menu, "pbAction_DragDrop", target, e);
+            Call(menu, handler, target, e);
             return target;
         }
 

@@ -10,17 +10,10 @@ namespace Tests
     // the icon environment replaced by a stand-in that logs the arguments it was started with.
     public class LauncherTests
     {
-        static string Repo()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "install.sh"))) dir = Path.GetDirectoryName(dir);
-            return dir;
-        }
-
         static string InstallTree()
         {
             string root = Path.Combine(Path.GetTempPath(), "launcher-test-" + Guid.NewGuid().ToString("N"));
-            Process.Start(new ProcessStartInfo("bash", "install.sh " + root) { WorkingDirectory = Repo(), UseShellExecute = false }).WaitForExit();
+            Process.Start(new ProcessStartInfo("bash", "install.sh " + root) { WorkingDirectory = Icon.Repo(), UseShellExecute = false }).WaitForExit();
             string icon = Path.Combine(root, "icon", "ATRoboIcon.exe");
             File.WriteAllText(icon, "#!/bin/sh\necho \"ATRoboIcon.exe $* in $(pwd)\" >> \"$(dirname \"$0\")/stand-in.log\"\n");
             Process.Start("chmod", "+x " + icon).WaitForExit();

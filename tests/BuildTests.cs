@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using ZensaNor;
+
+namespace Tests
+{
+    // 003: building a program for the board with the real AVR toolchain in the install tree.
+    public class BuildTests
+    {
+        public BuildTests() { Icon.Install(tools: true); }
+
+        static string HexFile { get { return Path.Combine(Icon.Common, "tools", "build", "UserProgram.cpp.hex"); } }
+
+        static int Build(FrmMainWindow w, out string error)
+        {
+            object[] source = { "" };
+            typeof(FrmMainWindow).GetMethod("createArduinoLangageSourceCode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(w, source);
+            object[] args = { source[0], null };
+            int result = (int)typeof(FrmMainWindow).GetMethod("buildUserProgram", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(w, args);
+            error = (string)args[1];
+            return result;
+        }
+
+        [Fact]
+        public void ProgramOfSeveralBlocksCompilesForTheBoard()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow w = Icon.Window();
+                FrmMainWindow.orderIR.Add(0x10EFu);
+                FrmMainWindow.lstIR.Add(0x10EFu, "up");
+                FrmMainWindow.stRobotIOConf.fSns3Used = true;            // an IR receiver on A2
+                FrmMainWindow.stRobotIOConf.fBtn3Used = false;
+                FrmMainWindow.stRobotIOConf.nSns3Kind = (int)PartsID.IRReceive;
+                BuildRow(w);
+                ZensaNor.Menu menu = Icon.MainMenu(w);
+                CondPictureBox light = Icon.DropCondition(menu, 1, 0x400);
+                light.sensor1Kind = (int)PartsID.Light; light.sensor1PinIndex = 6; light.sensor1Threshold = 40; light.sensor1Expression = 1;
+                CondPictureBox ir = Icon.DropCondition(menu, 2, 0x400);
+                ir.sensor1Kind = (int)PartsID.IRReceive; ir.sensor1PinIndex = 2; ir.sensor1Threshold = 0x10EF;
+                Icon.Answering(f => { }, () => { Icon.DropRepeat(menu, 0, 0x800); Icon.DropRepeat(menu, 3, 0x801); });
+
+                string error;
+                Assert.Equal(1, Build(w, out error));                     // BuildSuccess
+                string source = File.ReadAllText(Path.Combine(Icon.Common, "tools", "build", "UserProgram.cpp"));
+                Assert.Contains("board.RegisterIRValue(0x10EF);", source);
+                Assert.Contains("for (int i = 0;i < 5", source);
+                Assert.StartsWith(":", File.ReadAllText(HexFile));
+                Assert.Contains("bytes", error);
+            });
+        }
+
+        static void BuildRow(FrmMainWindow w)
+        {
+            ZensaNor.Menu menu = Icon.MainMenu(w);
+            int[] blocks = { 0x107, 0x3000, 0x4001, 0x5000, 0x6000, 0x6001, 0x7000, 0x1001, 0x102, 0x106 };
+            for (int i = 0; i < blocks.Length; i++) Icon.Drop(menu, i, blocks[i]);
+            ActionPictureBox melody = menu.lstInstSet[5].pbAction;
+            melody.codeNum = 2; melody.setMelodyCode(0, 12); melody.setMelodyNote(0, 3); melody.setMelodyCode(1, 14); melody.setMelodyNote(1, 9);
+        }
+    }
+}
