@@ -3,6 +3,7 @@
 #   install/NorroMex.exe (the launcher), html/ (its sample and manual lists)
 #   install/icon/ATRoboIcon.exe (the icon environment) and its etc/ (the board's test programs)
 #   install/block/ (stand-ins for the block environment and its board manager)
+#   install/board/ (the board stand-in, and modemctl.so that Mono and avrdude preload to open it)
 #   install/common/ (settings shared by the programs) and common/tools/ (what the icon environment
 #   builds and uploads programs with: the AVR toolchain and Arduino core from Debian's gcc-avr,
 #   binutils-avr, avr-libc, avrdude and arduino-core-avr, and the board's libraries from stubs/libraries,
@@ -11,13 +12,15 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 root=${1:-install}
-mkdir -p "$root/icon/etc" "$root/common" "$root/html" "$root/block/java/bin"
+mkdir -p "$root/icon/etc" "$root/common" "$root/html" "$root/block/java/bin" "$root/board"
 cp 003_ZensaNor/bin/Debug/*.exe 003_ZensaNor/bin/Debug/*.dll 003_ZensaNor/bin/Debug/*.config "$root/icon/"
 cp stubs/board/etc/*.hex "$root/icon/etc/"
 cp 001_NorroMex/bin/Debug/*.exe 001_NorroMex/bin/Debug/*.dll 001_NorroMex/bin/Debug/*.config "$root/"
 cp 001_NorroMex/html/* "$root/html/"
 cp stubs/block/Block.exe "$root/block/"
 cp stubs/block/javaw.exe "$root/block/java/bin/"
+cp stubs/board/board.py "$root/board/"
+gcc -shared -fPIC -O2 -o "$root/board/modemctl.so" stubs/board/modemctl.c -ldl
 
 tools="$root/common/tools"
 bin="$tools/hardware/tools/avr/bin"

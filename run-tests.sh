@@ -4,6 +4,10 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# the board stand-in's pseudo-terminal needs the modem-control shim in the programs that open it
+mkdir -p stubs/board/bin
+gcc -shared -fPIC -O2 -o stubs/board/bin/modemctl.so stubs/board/modemctl.c -ldl
+export LD_PRELOAD=$PWD/stubs/board/bin/modemctl.so
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -1)
 out=$(mktemp)
 xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow "$@" 2>&1 | tee "$out"

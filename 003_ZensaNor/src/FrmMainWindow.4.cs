@@ -1054,7 +1054,7 @@ namespace ZensaNor
         {
             // Without the ini file the lists are left as they are, and only the IR value list is
             // refreshed.
-            if (File.Exists(iniIR))
+            if (File.Exists(platformPath(iniIR)))
             {
                 using (FileStream fs = File.OpenRead(iniIR))
                 {

@@ -657,7 +657,7 @@ namespace ZensaNor
                 file = @"etc\IRRecordMode.cpp.hex";
             }
             // This size is always read from the test mode file, whichever file is chosen above.
-            FileInfo fi = new FileInfo(@"etc\TestMode.cpp.hex");
+            FileInfo fi = new FileInfo(platformPath(@"etc\TestMode.cpp.hex"));
             long fl = fi.Length;
             return transferUserProgram(file);
         }

@@ -150,15 +150,15 @@ namespace ZensaNor
         #endregion
 
         #region プログラムの作成と転送
-        // 書き込みツールなどのパス (Windows の区切り文字をこの環境のものにする)
-        private static string toolPath(string path)
+        // ファイルやツールのパス (Windows の区切り文字をこの環境のものにする)
+        private static string platformPath(string path)
         {
             return path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private static string fullToolPath(string path)
         {
-            return Path.GetFullPath(toolPath(ArduinoSystemPath + path));
+            return Path.GetFullPath(platformPath(ArduinoSystemPath + path));
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace ZensaNor
         /// </summary>
         private static int runTool(string tool, string arguments, string workingDirectory, out string output)
         {
-            ProcessStartInfo psi = new ProcessStartInfo(fullToolPath(tool), toolPath(arguments));
+            ProcessStartInfo psi = new ProcessStartInfo(fullToolPath(tool), platformPath(arguments));
             psi.WorkingDirectory = workingDirectory;
             psi.UseShellExecute = false;
             psi.CreateNoWindow = true;
@@ -195,9 +195,9 @@ namespace ZensaNor
         /// </summary>
         private int buildUserProgram(string source, out string error)
         {
-            string dir = Path.GetFullPath(toolPath(ArduinoSystemPath));
+            string dir = Path.GetFullPath(platformPath(ArduinoSystemPath));
             string output;
-            File.WriteAllText(Path.Combine(dir, toolPath(SourceFile)), source);
+            File.WriteAllText(Path.Combine(dir, platformPath(SourceFile)), source);
 
             string includes = "";
             foreach (string inc in IncludeFiles)
@@ -207,7 +207,7 @@ namespace ZensaNor
                 return failBuild(ref error, output);
 
             error = Resources.str_msg_err_archive;
-            if (!File.Exists(Path.Combine(dir, toolPath(ArchiverFile)))
+            if (!File.Exists(Path.Combine(dir, platformPath(ArchiverFile)))
                 && runTool(Archiver, ArchiverOption + " " + ArchiverFile + " " + string.Join(" ", SystemObjectFiles), dir, out output) != 0)
                 return failBuild(ref error, output);
 
@@ -289,7 +289,7 @@ namespace ZensaNor
 
             string output;
             string arguments = "-C\"" + fullToolPath(ConfFile) + "\" " + TransferOption + " -P" + robotConnector.getPortName()
-                + " -Uflash:w:\"" + Path.GetFullPath(toolPath(hexFile)) + "\":i";
+                + " -Uflash:w:\"" + Path.GetFullPath(platformPath(hexFile)) + "\":i";
             if (runTool(Transfer, arguments, Directory.GetCurrentDirectory(), out output) != 0)
             {
                 using (ErrorMessageBox box = new ErrorMessageBox(Resources.str_msg_err_miscon1 + Environment.NewLine + Resources.str_msg_err_miscon4, output))
