@@ -55,14 +55,33 @@ namespace Tests
         // that answer leaves open is closed with OK).
         public static void Answering(Action<Form> answer, Action body)
         {
-            var seen = new System.Collections.Generic.HashSet<Form>();
+            Answering(f => { answer(f); return true; }, body);
+        }
+
+        // The same, with answer called again on each idle moment until it returns true.
+        public static void Answering(Func<Form, bool> answer, Action body)
+        {
+            var done = new System.Collections.Generic.HashSet<Form>();
             EventHandler idle = (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.Modal && seen.Add(f)) { answer(f); if (f.Visible && !(f is FrmMainWindow)) f.DialogResult = DialogResult.OK; return; }
+                    if (f.Modal && !done.Contains(f))
+                    {
+                        if (!answer(f)) return;
+                        done.Add(f);
+                        if (f.Visible) f.DialogResult = DialogResult.OK;
+                        return;
+                    }
             };
             Application.Idle += idle;
             try { body(); } finally { Application.Idle -= idle; }
+        }
+
+        // Lets the window's timers and the board's stream run for a while.
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
         }
 
         public static FrmMainWindow Window(params string[] args)
