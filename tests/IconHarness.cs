@@ -107,10 +107,14 @@ namespace Tests
 
         public static T Get<T>(object target, string name)
         {
-            Type t = target.GetType();
-            FieldInfo f = t.GetField(name, All);
-            if (f != null) return (T)f.GetValue(target);
-            return (T)t.GetProperty(name, All).GetValue(target);
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All);
+                if (f != null) return (T)f.GetValue(target);
+                PropertyInfo p = t.GetProperty(name, All);
+                if (p != null) return (T)p.GetValue(target);
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
         }
 
         public static void SetStatic(Type t, string name, object value)

@@ -18,6 +18,7 @@ static ColorSensor color;
 void Studuino::InitDCMotorPort(byte port) { pinMode(PIN[port], OUTPUT); pinMode(DCDIR[port], OUTPUT); dcRate[port] = 100; }
 void Studuino::InitServomotorPort(byte port) { servos[port - PORT_D9].attach(PIN[port]); }
 void Studuino::InitSensorPort(byte port, byte pid) { pinMode(PIN[port], pid == PIDLED || pid == PIDBUZZER ? OUTPUT : INPUT); if (pid == PIDIRRECEIVER) ir.begin(PIN[port]); }
+void Studuino::InitSensorPort(byte trigger, byte echo, byte pid) { pinMode(PIN[trigger], OUTPUT); pinMode(PIN[echo], INPUT); }
 void Studuino::InitI2CPort(byte pid) { if (pid == PIDACCELEROMETER) accel.begin(); else if (pid == PIDGYROSCOPE) gyro.initialize(); else color.begin(); }
 void Studuino::InitBluetooth() { Serial.begin(115200); btCommand = 0xFF; }
 void Studuino::SetDCMotorCalibration(byte *rate) { dcRate[0] = rate[0]; dcRate[1] = rate[1]; }

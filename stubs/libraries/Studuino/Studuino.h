@@ -11,6 +11,7 @@ public:
     void InitDCMotorPort(byte port);
     void InitServomotorPort(byte port);
     void InitSensorPort(byte port, byte pid);
+    void InitSensorPort(byte trigger, byte echo, byte pid);
     void InitI2CPort(byte pid);
     void InitBluetooth();
     void SetDCMotorCalibration(byte *rate);
