@@ -22,7 +22,7 @@ namespace ZensaNor
         private static string convert(string text)
         {
             string kana;
-            return text != null && table.TryGetValue(text, out kana) ? kana : text;
+            return text != null && table.TryGetValue(text.Replace("&", ""), out kana) ? kana : text;
         }
 
         public static void toHiragana(Control root, ToolTip tip = null)
