@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -24,7 +25,7 @@ namespace Tests
                 idle = (s, e) =>
                 {
                     Application.Idle -= idle;
-                    shown = (FrmMainWindow)Application.OpenForms[0];
+                    shown = Application.OpenForms.OfType<FrmMainWindow>().Last();   // the window Main opened
                     try
                     {
                         PictureBox fwd = Icon.Get<PictureBox>(shown, "pbFwd");

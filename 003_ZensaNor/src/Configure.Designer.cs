@@ -17,6 +17,7 @@ namespace ZensaNor
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Configure));
             this.gbMotor = new System.Windows.Forms.GroupBox();
             this.gbButton = new System.Windows.Forms.GroupBox();
             this.gbAnalog = new System.Windows.Forms.GroupBox();
@@ -28,57 +29,44 @@ namespace ZensaNor
             // 
             // gbMotor
             // 
-            this.gbMotor.Location = new System.Drawing.Point(12, 12);
+            resources.ApplyResources(this.gbMotor, "gbMotor");
             this.gbMotor.Name = "gbMotor";
-            this.gbMotor.Size = new System.Drawing.Size(490, 74);
-            this.gbMotor.Text = "Motors";
             // 
             // gbButton
             // 
-            this.gbButton.Location = new System.Drawing.Point(12, 92);
+            resources.ApplyResources(this.gbButton, "gbButton");
             this.gbButton.Name = "gbButton";
-            this.gbButton.Size = new System.Drawing.Size(490, 50);
-            this.gbButton.Text = "Buttons";
             // 
             // gbAnalog
             // 
             this.gbAnalog.Controls.Add(this.btI2C);
-            this.gbAnalog.Location = new System.Drawing.Point(12, 148);
+            resources.ApplyResources(this.gbAnalog, "gbAnalog");
             this.gbAnalog.Name = "gbAnalog";
-            this.gbAnalog.Size = new System.Drawing.Size(490, 248);
-            this.gbAnalog.Text = "Sensor / LED / Buzzer";
             // 
             // btI2C
             // 
-            this.btI2C.Location = new System.Drawing.Point(270, 127);
+            resources.ApplyResources(this.btI2C, "btI2C");
             this.btI2C.Name = "btI2C";
-            this.btI2C.Size = new System.Drawing.Size(90, 24);
-            this.btI2C.Text = "I2C...";
             this.btI2C.Click += new System.EventHandler(this.btI2C_Click);
             // 
             // chkBluetooth
             // 
             this.chkBluetooth.AutoSize = true;
-            this.chkBluetooth.Location = new System.Drawing.Point(24, 408);
+            resources.ApplyResources(this.chkBluetooth, "chkBluetooth");
             this.chkBluetooth.Name = "chkBluetooth";
-            this.chkBluetooth.Text = "Bluetooth";
             // 
             // btOK
             // 
             this.btOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btOK.Location = new System.Drawing.Point(316, 404);
+            resources.ApplyResources(this.btOK, "btOK");
             this.btOK.Name = "btOK";
-            this.btOK.Size = new System.Drawing.Size(86, 28);
-            this.btOK.Text = "OK";
             this.btOK.Click += new System.EventHandler(this.btOK_Click);
             // 
             // btCancel
             // 
             this.btCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btCancel.Location = new System.Drawing.Point(416, 404);
+            resources.ApplyResources(this.btCancel, "btCancel");
             this.btCancel.Name = "btCancel";
-            this.btCancel.Size = new System.Drawing.Size(86, 28);
-            this.btCancel.Text = "Cancel";
             // 
             // Configure
             // 
@@ -86,7 +74,7 @@ namespace ZensaNor
             this.CancelButton = this.btCancel;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(514, 444);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.gbMotor);
             this.Controls.Add(this.gbButton);
             this.Controls.Add(this.gbAnalog);
@@ -97,7 +85,6 @@ namespace ZensaNor
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Configure";
-            this.Text = "Parts configuration";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -23,6 +23,7 @@ namespace ZensaNor
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PropertyMelody));
             this.lbPin = new System.Windows.Forms.Label();
             this.cbBuzzerPin = new System.Windows.Forms.ComboBox();
             this.lbTempo = new System.Windows.Forms.Label();
@@ -35,48 +36,43 @@ namespace ZensaNor
             // lbPin
             // 
             this.lbPin.AutoSize = true;
-            this.lbPin.Location = new System.Drawing.Point(10, 12);
+            resources.ApplyResources(this.lbPin, "lbPin");
             this.lbPin.Name = "lbPin";
-            this.lbPin.Text = "Port";
             // 
             // cbBuzzerPin
             // 
             this.cbBuzzerPin.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbBuzzerPin.Location = new System.Drawing.Point(60, 8);
+            resources.ApplyResources(this.cbBuzzerPin, "cbBuzzerPin");
             this.cbBuzzerPin.Name = "cbBuzzerPin";
-            this.cbBuzzerPin.Size = new System.Drawing.Size(60, 20);
             this.cbBuzzerPin.TabIndex = 0;
             this.cbBuzzerPin.SelectedIndexChanged += new System.EventHandler(this.cbBuzzerPin_SelectedIndexChanged);
             // 
             // lbTempo
             // 
             this.lbTempo.AutoSize = true;
-            this.lbTempo.Location = new System.Drawing.Point(10, 42);
+            resources.ApplyResources(this.lbTempo, "lbTempo");
             this.lbTempo.Name = "lbTempo";
-            this.lbTempo.Text = "Tempo";
             // 
             // cbTempo
             // 
             this.cbTempo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTempo.Items.AddRange(new object[] { "90", "120", "150" });
-            this.cbTempo.Location = new System.Drawing.Point(60, 38);
+            resources.ApplyResources(this.cbTempo, "cbTempo");
             this.cbTempo.Name = "cbTempo";
-            this.cbTempo.Size = new System.Drawing.Size(60, 20);
             this.cbTempo.TabIndex = 1;
             this.cbTempo.SelectedIndexChanged += new System.EventHandler(this.cbTempo_SelectedIndexChanged);
             // 
             // pbScore
             // 
-            this.pbScore.Location = new System.Drawing.Point(130, 4);
+            resources.ApplyResources(this.pbScore, "pbScore");
             this.pbScore.Name = "pbScore";
-            this.pbScore.Size = new System.Drawing.Size(584, 24);
             this.pbScore.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pbScore.TabStop = false;
             // 
             // lbMessage
             // 
             this.lbMessage.AutoSize = true;
-            this.lbMessage.Location = new System.Drawing.Point(10, 130);
+            resources.ApplyResources(this.lbMessage, "lbMessage");
             this.lbMessage.Name = "lbMessage";
             // 
             // PropertyMelody
@@ -92,7 +88,7 @@ namespace ZensaNor
             this.Controls.Add(this.pbScore);
             this.Controls.Add(this.lbMessage);
             this.Name = "PropertyMelody";
-            this.Size = new System.Drawing.Size(728, 158);
+            resources.ApplyResources(this, "$this");
             ((System.ComponentModel.ISupportInitialize)(this.pbScore)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

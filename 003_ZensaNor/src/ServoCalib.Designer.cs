@@ -17,6 +17,7 @@ namespace ZensaNor
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ServoCalib));
             this.gbServo = new System.Windows.Forms.GroupBox();
             this.gbDCMotor = new System.Windows.Forms.GroupBox();
             this.nudD9 = new System.Windows.Forms.NumericUpDown();
@@ -39,89 +40,71 @@ namespace ZensaNor
             // 
             // gbServo
             // 
-            this.gbServo.Location = new System.Drawing.Point(12, 12);
+            resources.ApplyResources(this.gbServo, "gbServo");
             this.gbServo.Name = "gbServo";
-            this.gbServo.Size = new System.Drawing.Size(460, 110);
-            this.gbServo.Text = "Servo motor offset";
             this.lbnudD9 = new System.Windows.Forms.Label();
             this.lbnudD9.AutoSize = true;
-            this.lbnudD9.Location = new System.Drawing.Point(20, 33);
-            this.lbnudD9.Text = "D9";
-            this.nudD9.Location = new System.Drawing.Point(54, 30);
+            resources.ApplyResources(this.lbnudD9, "lbnudD9");
+            resources.ApplyResources(this.nudD9, "nudD9");
             this.nudD9.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD9.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD9.Name = "nudD9";
-            this.nudD9.Size = new System.Drawing.Size(56, 19);
             this.nudD9.TabIndex = 0;
             this.lbnudD10 = new System.Windows.Forms.Label();
             this.lbnudD10.AutoSize = true;
-            this.lbnudD10.Location = new System.Drawing.Point(130, 33);
-            this.lbnudD10.Text = "D10";
-            this.nudD10.Location = new System.Drawing.Point(164, 30);
+            resources.ApplyResources(this.lbnudD10, "lbnudD10");
+            resources.ApplyResources(this.nudD10, "nudD10");
             this.nudD10.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD10.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD10.Name = "nudD10";
-            this.nudD10.Size = new System.Drawing.Size(56, 19);
             this.nudD10.TabIndex = 1;
             this.lbnudD11 = new System.Windows.Forms.Label();
             this.lbnudD11.AutoSize = true;
-            this.lbnudD11.Location = new System.Drawing.Point(240, 33);
-            this.lbnudD11.Text = "D11";
-            this.nudD11.Location = new System.Drawing.Point(274, 30);
+            resources.ApplyResources(this.lbnudD11, "lbnudD11");
+            resources.ApplyResources(this.nudD11, "nudD11");
             this.nudD11.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD11.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD11.Name = "nudD11";
-            this.nudD11.Size = new System.Drawing.Size(56, 19);
             this.nudD11.TabIndex = 2;
             this.lbnudD12 = new System.Windows.Forms.Label();
             this.lbnudD12.AutoSize = true;
-            this.lbnudD12.Location = new System.Drawing.Point(350, 33);
-            this.lbnudD12.Text = "D12";
-            this.nudD12.Location = new System.Drawing.Point(384, 30);
+            resources.ApplyResources(this.lbnudD12, "lbnudD12");
+            resources.ApplyResources(this.nudD12, "nudD12");
             this.nudD12.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD12.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD12.Name = "nudD12";
-            this.nudD12.Size = new System.Drawing.Size(56, 19);
             this.nudD12.TabIndex = 3;
             this.lbnudD2 = new System.Windows.Forms.Label();
             this.lbnudD2.AutoSize = true;
-            this.lbnudD2.Location = new System.Drawing.Point(20, 73);
-            this.lbnudD2.Text = "D2";
-            this.nudD2.Location = new System.Drawing.Point(54, 70);
+            resources.ApplyResources(this.lbnudD2, "lbnudD2");
+            resources.ApplyResources(this.nudD2, "nudD2");
             this.nudD2.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD2.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD2.Name = "nudD2";
-            this.nudD2.Size = new System.Drawing.Size(56, 19);
             this.nudD2.TabIndex = 4;
             this.lbnudD4 = new System.Windows.Forms.Label();
             this.lbnudD4.AutoSize = true;
-            this.lbnudD4.Location = new System.Drawing.Point(130, 73);
-            this.lbnudD4.Text = "D4";
-            this.nudD4.Location = new System.Drawing.Point(164, 70);
+            resources.ApplyResources(this.lbnudD4, "lbnudD4");
+            resources.ApplyResources(this.nudD4, "nudD4");
             this.nudD4.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD4.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD4.Name = "nudD4";
-            this.nudD4.Size = new System.Drawing.Size(56, 19);
             this.nudD4.TabIndex = 5;
             this.lbnudD7 = new System.Windows.Forms.Label();
             this.lbnudD7.AutoSize = true;
-            this.lbnudD7.Location = new System.Drawing.Point(240, 73);
-            this.lbnudD7.Text = "D7";
-            this.nudD7.Location = new System.Drawing.Point(274, 70);
+            resources.ApplyResources(this.lbnudD7, "lbnudD7");
+            resources.ApplyResources(this.nudD7, "nudD7");
             this.nudD7.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD7.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD7.Name = "nudD7";
-            this.nudD7.Size = new System.Drawing.Size(56, 19);
             this.nudD7.TabIndex = 6;
             this.lbnudD8 = new System.Windows.Forms.Label();
             this.lbnudD8.AutoSize = true;
-            this.lbnudD8.Location = new System.Drawing.Point(350, 73);
-            this.lbnudD8.Text = "D8";
-            this.nudD8.Location = new System.Drawing.Point(384, 70);
+            resources.ApplyResources(this.lbnudD8, "lbnudD8");
+            resources.ApplyResources(this.nudD8, "nudD8");
             this.nudD8.Minimum = new decimal(new int[] { 15, 0, 0, -2147483648 });
             this.nudD8.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.nudD8.Name = "nudD8";
-            this.nudD8.Size = new System.Drawing.Size(56, 19);
             this.nudD8.TabIndex = 7;
             this.gbServo.Controls.Add(this.lbnudD9);
             this.gbServo.Controls.Add(this.nudD9);
@@ -142,39 +125,29 @@ namespace ZensaNor
             // 
             // gbDCMotor
             // 
-            this.gbDCMotor.Location = new System.Drawing.Point(12, 130);
+            resources.ApplyResources(this.gbDCMotor, "gbDCMotor");
             this.gbDCMotor.Name = "gbDCMotor";
-            this.gbDCMotor.Size = new System.Drawing.Size(460, 150);
-            this.gbDCMotor.Text = "DC motor rate";
             this.lbM1.AutoSize = true;
-            this.lbM1.Location = new System.Drawing.Point(20, 30);
-            this.lbM1.Text = "M1";
-            this.tbM1.Location = new System.Drawing.Point(50, 22);
+            resources.ApplyResources(this.lbM1, "lbM1");
+            resources.ApplyResources(this.tbM1, "tbM1");
             this.tbM1.Minimum = 50;
             this.tbM1.Maximum = 100;
             this.tbM1.Value = 100;
             this.tbM1.Name = "tbM1";
-            this.tbM1.Size = new System.Drawing.Size(390, 45);
             this.tbM1.ValueChanged += new System.EventHandler(this.tbM_ValueChanged);
             this.lbM2.AutoSize = true;
-            this.lbM2.Location = new System.Drawing.Point(20, 75);
-            this.lbM2.Text = "M2";
-            this.tbM2.Location = new System.Drawing.Point(50, 67);
+            resources.ApplyResources(this.lbM2, "lbM2");
+            resources.ApplyResources(this.tbM2, "tbM2");
             this.tbM2.Minimum = 50;
             this.tbM2.Maximum = 100;
             this.tbM2.Value = 100;
             this.tbM2.Name = "tbM2";
-            this.tbM2.Size = new System.Drawing.Size(390, 45);
             this.tbM2.ValueChanged += new System.EventHandler(this.tbM_ValueChanged);
-            this.btDCCalibStart.Location = new System.Drawing.Point(250, 115);
+            resources.ApplyResources(this.btDCCalibStart, "btDCCalibStart");
             this.btDCCalibStart.Name = "btDCCalibStart";
-            this.btDCCalibStart.Size = new System.Drawing.Size(90, 26);
-            this.btDCCalibStart.Text = "Start";
             this.btDCCalibStart.Click += new System.EventHandler(this.btDCCalib_Click);
-            this.btDCCalibStop.Location = new System.Drawing.Point(350, 115);
+            resources.ApplyResources(this.btDCCalibStop, "btDCCalibStop");
             this.btDCCalibStop.Name = "btDCCalibStop";
-            this.btDCCalibStop.Size = new System.Drawing.Size(90, 26);
-            this.btDCCalibStop.Text = "Stop";
             this.btDCCalibStop.Click += new System.EventHandler(this.btDCCalib_Click);
             this.gbDCMotor.Controls.Add(this.lbM1);
             this.gbDCMotor.Controls.Add(this.tbM1);
@@ -186,19 +159,15 @@ namespace ZensaNor
             // btOK
             // 
             this.btOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btOK.Location = new System.Drawing.Point(286, 290);
+            resources.ApplyResources(this.btOK, "btOK");
             this.btOK.Name = "btOK";
-            this.btOK.Size = new System.Drawing.Size(86, 28);
-            this.btOK.Text = "OK";
             this.btOK.Click += new System.EventHandler(this.btOK_Click);
             // 
             // btCancel
             // 
             this.btCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btCancel.Location = new System.Drawing.Point(386, 290);
+            resources.ApplyResources(this.btCancel, "btCancel");
             this.btCancel.Name = "btCancel";
-            this.btCancel.Size = new System.Drawing.Size(86, 28);
-            this.btCancel.Text = "Cancel";
             // 
             // ServoCalib
             // 
@@ -206,7 +175,7 @@ namespace ZensaNor
             this.CancelButton = this.btCancel;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 330);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.gbServo);
             this.Controls.Add(this.gbDCMotor);
             this.Controls.Add(this.btOK);
@@ -216,7 +185,6 @@ namespace ZensaNor
             this.MinimizeBox = false;
             this.Name = "ServoCalib";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Calibration";
             this.ResumeLayout(false);
         }
 

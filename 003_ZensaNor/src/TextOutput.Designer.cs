@@ -17,6 +17,7 @@ namespace ZensaNor
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TextOutput));
             this.tbSource = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
@@ -34,7 +35,7 @@ namespace ZensaNor
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(640, 560);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.tbSource);
             this.Name = "TextOutput";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
