@@ -35,7 +35,7 @@ namespace Tests
                 FrmMainWindow.stRobotIOConf.fSns3Used = true;            // an IR receiver on A2
                 FrmMainWindow.stRobotIOConf.fBtn3Used = false;
                 FrmMainWindow.stRobotIOConf.nSns3Kind = (int)PartsID.IRReceive;
-                BuildRow(w);
+                IconEnvironmentTests.BuildRow(w);
                 ZensaNor.Menu menu = Icon.MainMenu(w);
                 CondPictureBox light = Icon.DropCondition(menu, 1, 0x400);
                 light.sensor1Kind = (int)PartsID.Light; light.sensor1PinIndex = 6; light.sensor1Threshold = 40; light.sensor1Expression = 1;
@@ -96,15 +96,6 @@ namespace Tests
                 Assert.EndsWith(" / 15872 bytes", message);
                 Assert.True(size > 15872, message);
             });
-        }
-
-        static void BuildRow(FrmMainWindow w)
-        {
-            ZensaNor.Menu menu = Icon.MainMenu(w);
-            int[] blocks = { 0x107, 0x3000, 0x4001, 0x5000, 0x6000, 0x6001, 0x7000, 0x1001, 0x102, 0x106 };
-            for (int i = 0; i < blocks.Length; i++) Icon.Drop(menu, i, blocks[i]);
-            ActionPictureBox melody = menu.lstInstSet[5].pbAction;
-            melody.codeNum = 2; melody.setMelodyCode(0, 12); melody.setMelodyNote(0, 3); melody.setMelodyCode(1, 14); melody.setMelodyNote(1, 9);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Tests
         }
 
         // A row of different blocks with properties set; returns the blocks' records.
-        static int[][] BuildRow(FrmMainWindow w)
+        internal static int[][] BuildRow(FrmMainWindow w)
         {
             ZensaNor.Menu menu = Icon.MainMenu(w);
             ActionPictureBox move = Icon.Drop(menu, 0, (int)0x107);          // turn on the spot
