@@ -61,8 +61,8 @@ class Board:
     def feed(self, b):
         if self.state == 'idle':
             if b in MODES:
-                self.send(ACK)
                 self.raw_mode(b)
+                self.send(ACK)
             elif b == 0xED:
                 self.state = 'ed'
             elif b in STK_ARGS or b in (0x45, 0x64):
@@ -84,10 +84,10 @@ class Board:
         if self.state == 'footer':
             self.state = 'idle'
             if b == 0xDE:
-                self.send(ACK)
                 if self.counter != self.last_counter:
                     self.last_counter = self.counter
                     self.frame(bytes(self.buf))
+                self.send(ACK)                          # after the log line, so a host that has its ACK finds it
             return
         if self.state == 'stk':
             self.buf.append(b)
