@@ -43,15 +43,6 @@ namespace ZensaNor
         SensorCount = 8
     };
 
-    internal static class C
-    {
-        public const int INT_SIZE_BYTE = sizeof(int), ONE_BYTE_MAX_VALUE = byte.MaxValue;
-    }
-
-    internal static class RBKinds
-    {
-        public const int NO_REPEAT = (int)RepeatState.BLANK;
-    }
 
     //センサポート
     internal enum ConnectorType
@@ -65,20 +56,14 @@ namespace ZensaNor
         /// <summary>
         /// InRange shares the value 3 with RANGE_TOP, and OutRange is 4.
         /// </summary>
-        Equal = 0, Bigger, Smaller, RANGE_TOP, InRange = RANGE_TOP, OutRange, LessThan = Smaller
+        Equal = 0, Bigger, Smaller, RANGE_TOP, InRange = RANGE_TOP, OutRange
     };
 
     //演算子
     internal enum LogicID
     {
-        And, Or, AND = And
+        And, Or
     };
-
-    internal static class Switch
-    {
-        public enum Expression { LessThan = ExpressionID.LessThan };
-        public enum Logic { AND = LogicID.AND };
-    }
 
     //なんか必要な数(一枚の画像で異なる図を表現する為)
     internal enum DisplayInfo
@@ -101,27 +86,14 @@ namespace ZensaNor
     //方向
     internal enum DIRECTION
     {
-        Top, CW = Top, CCW, Right = CW, Forward = CW
+        Top, CW = Top, CCW
     };
 
     //DCモーター端子
     internal enum DCMOTOR
     {
-        Top, MOTOR1 = Top, MOTOR2, FIRST = MOTOR1, SECOND = MOTOR2
+        Top, MOTOR1 = Top, MOTOR2
     };
-
-    internal static class MoveProperties
-    {
-        public enum StopMode { Coast = STOPMODE.Coast };
-        public enum Direction { Right = DIRECTION.Right };
-    }
-
-    internal static class DCMotorProperties
-    {
-        public enum StopMode { Coast = STOPMODE.Coast };
-        public enum Direction { Forward = DIRECTION.Forward };
-        public enum Port { FIRST = DCMOTOR.FIRST, SECOND = DCMOTOR.SECOND };
-    }
 
     //モード
     internal enum RepeatState

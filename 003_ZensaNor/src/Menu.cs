@@ -571,8 +571,8 @@ namespace ZensaNor
 
                     // Initialize movement property information
                     tb.moveSpeed = 10;
-                    tb.moveStopMode = (int)MoveProperties.StopMode.Coast;
-                    tb.rotateDirection = (int)MoveProperties.Direction.Right;
+                    tb.moveStopMode = (int)STOPMODE.Coast;
+                    tb.rotateDirection = (int)DIRECTION.CW;
                     tb.moveTime = 1000;
                     // A stop block shows no speed mini-icon. Other moves show speed minus 1
                     // because the icons are 0-based, so speed 10 uses icon 9.
@@ -602,8 +602,8 @@ namespace ZensaNor
 
                     // Initialize DC motor movement properties
                     tb.dcMotorSpeed = 10;
-                    tb.dcMotorStopMode = (int)DCMotorProperties.StopMode.Coast;
-                    tb.dcMotorDirection = (int)DCMotorProperties.Direction.Forward;
+                    tb.dcMotorStopMode = (int)STOPMODE.Coast;
+                    tb.dcMotorDirection = (int)DIRECTION.CW;
                     tb.dcMotorPort = 0;
                     tb.dcMotorTime = 1000;
                     tb.setDCMotorNumberMiniIcon(tb.dcMotorPort);
@@ -969,7 +969,7 @@ namespace ZensaNor
                 // The default comparison is "less than" with threshold 0, and range 3 to 7.
                 tb.sensor1Minimum = 3;
                 tb.sensor1Maximum = 7;
-                tb.sensor1Expression = (int)Switch.Expression.LessThan;
+                tb.sensor1Expression = (int)ExpressionID.Smaller;
                 tb.updateSensor(0, (PartsID)tb.sensor1Kind);
                 tb.displayBlockProperty();
 
@@ -983,14 +983,14 @@ namespace ZensaNor
                 tb.sensorConditionIconIdex = (uint)ConditionIcon.SensorPairIconIndex;
                 tb.nBlockID = (int)info.nID;
                 // A pair block joins its two sensors with AND by default.
-                tb.nLogic = (int)Switch.Logic.AND;
+                tb.nLogic = (int)LogicID.And;
 
                 tb.sensor1PinIndex = 0;
                 tb.sensor1Kind = IOStat.getSensorKind(0);
                 tb.sensor1Threshold = 0;
                 tb.sensor1Minimum = 3;
                 tb.sensor1Maximum = 7;
-                tb.sensor1Expression = (int)Switch.Expression.LessThan;
+                tb.sensor1Expression = (int)ExpressionID.Smaller;
                 tb.updateSensor(0, (PartsID)tb.sensor1Kind);
 
                 tb.sensor2PinIndex = 0;
@@ -998,7 +998,7 @@ namespace ZensaNor
                 tb.sensor2Threshold = 0;
                 tb.sensor2Minimum = 3;
                 tb.sensor2Maximum = 7;
-                tb.sensor2Expression = (int)Switch.Expression.LessThan;
+                tb.sensor2Expression = (int)ExpressionID.Smaller;
                 tb.updateSensor(1, (PartsID)tb.sensor2Kind);
                 tb.displayBlockProperty();
 
@@ -2141,15 +2141,15 @@ namespace ZensaNor
                                 aBool = false;
                             else if (nAvailableDCnum == 1)
                             {
-                                if (IOStat.fDCMotor1Used && mpb.dcMotorPort == (int)DCMotorProperties.Port.SECOND)
+                                if (IOStat.fDCMotor1Used && mpb.dcMotorPort == (int)DCMOTOR.MOTOR2)
                                 {
-                                    mpb.dcMotorPort = (int)DCMotorProperties.Port.FIRST;
+                                    mpb.dcMotorPort = (int)DCMOTOR.MOTOR1;
                                     mpb.setDCMotorNumberMiniIcon(mpb.dcMotorPort);
                                     smsg = "M2 --> M1";
                                 }
-                                else if (IOStat.fDCMotor2Used && mpb.dcMotorPort == (int)DCMotorProperties.Port.FIRST)
+                                else if (IOStat.fDCMotor2Used && mpb.dcMotorPort == (int)DCMOTOR.MOTOR1)
                                 {
-                                    mpb.dcMotorPort = (int)DCMotorProperties.Port.SECOND;
+                                    mpb.dcMotorPort = (int)DCMOTOR.MOTOR2;
                                     mpb.setDCMotorNumberMiniIcon(mpb.dcMotorPort);
                                     smsg += "M1 --> M2";
                                 }

@@ -54,9 +54,9 @@ namespace ZensaNor
         public int setBlockProperties(byte[] b, int pos)
         {
             nBlockID = BitConverter.ToInt32(b, pos);
-            pos += C.INT_SIZE_BYTE;
+            pos += sizeof(Int32);
             fDisable = BitConverter.ToInt32(b, pos) == 1 ? true : false;
-            pos += C.INT_SIZE_BYTE;
+            pos += sizeof(Int32);
             return pos;
         }
 
@@ -123,8 +123,8 @@ namespace ZensaNor
                 str = ZensaNor.Properties.Resources.str_tooltip_repinfo + ": ";
             }
 
-            // The value C.ONE_BYTE_MAX_VALUE is shown as an endless loop.
-            str += loopNumber == C.ONE_BYTE_MAX_VALUE ? "∞" : loopNumber.ToString();
+            // The value 255 (byte.MaxValue) is shown as an endless loop.
+            str += loopNumber == byte.MaxValue ? "∞" : loopNumber.ToString();
             lpNumHint.SetToolTip(end, str);
         }
 
@@ -150,7 +150,7 @@ namespace ZensaNor
 
         public CurrentRepeatInfo()
         {
-            status = RBKinds.NO_REPEAT;
+            status = (int)RepeatState.BLANK;
             start = null;
             end = null;
         }
@@ -160,7 +160,7 @@ namespace ZensaNor
         /// </summary>
         public void initSet()
         {
-            status = RBKinds.NO_REPEAT;
+            status = (int)RepeatState.BLANK;
             start = null;
             end = null;
         }
