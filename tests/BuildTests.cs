@@ -16,10 +16,10 @@ namespace Tests
 
         static int Build(FrmMainWindow w, out string error)
         {
-            object[] source = { "" };
-            typeof(FrmMainWindow).GetMethod("createArduinoLangageSourceCode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(w, source);
+            object[] source = { "" };                                      // ref and out values come back in the arrays
+            Icon.Call(w, "createArduinoLangageSourceCode", source);
             object[] args = { source[0], null };
-            int result = (int)typeof(FrmMainWindow).GetMethod("buildUserProgram", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(w, args);
+            int result = (int)Icon.Call(w, "buildUserProgram", args);
             error = (string)args[1];
             return result;
         }
