@@ -873,7 +873,7 @@ namespace NorroMex
                     relative = htmlUpdateRoot.MakeRelativeUri(url);
                 }
 
-                Uri userPath = new Uri(userDocPath, "Studuino/data/");
+                Uri userPath = new Uri(userDocPath, "studuino/data/");
                 userPath = new Uri(userPath, relative);
                 string path = userPath.LocalPath;
                 //存在確認をして表示を行う。
@@ -1032,6 +1032,7 @@ namespace NorroMex
             }
             //本アプリケーションは非表示に
             this.Visible = false;
+            Application.DoEvents();     // 非表示とボタンを離した操作を処理してからマウスを渡す
             Process ip = Process.Start(pInfo);
             ip.WaitForExit();
             //本アプリケーションを再表示する
@@ -1100,6 +1101,7 @@ namespace NorroMex
 
             //本アプリケーションを非表示にする
             this.Visible = false;
+            Application.DoEvents();
             Process process = Process.Start(p);
             process.WaitForExit();
 

@@ -166,7 +166,7 @@ namespace ZensaNor
 
         private static Image tableImage(Bitmap[] table, int index)
         {
-            return table[Math.Max(0, Math.Min(index, table.Length - 1))];
+            return table[index];
         }
 
         #region ミニアイコン
@@ -256,6 +256,7 @@ namespace ZensaNor
             indicateDisableIcon(!fDisable);
             BackColor = Color.Transparent;
             BorderStyle = BorderStyle.None;
+            displayPropertyIcons();
         }
 
         /// <summary>

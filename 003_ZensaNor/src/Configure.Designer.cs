@@ -21,7 +21,6 @@ namespace ZensaNor
             this.gbMotor = new System.Windows.Forms.GroupBox();
             this.gbButton = new System.Windows.Forms.GroupBox();
             this.gbAnalog = new System.Windows.Forms.GroupBox();
-            this.btI2C = new System.Windows.Forms.Button();
             this.chkBluetooth = new System.Windows.Forms.CheckBox();
             this.btOK = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
@@ -39,15 +38,8 @@ namespace ZensaNor
             // 
             // gbAnalog
             // 
-            this.gbAnalog.Controls.Add(this.btI2C);
             resources.ApplyResources(this.gbAnalog, "gbAnalog");
             this.gbAnalog.Name = "gbAnalog";
-            // 
-            // btI2C
-            // 
-            resources.ApplyResources(this.btI2C, "btI2C");
-            this.btI2C.Name = "btI2C";
-            this.btI2C.Click += new System.EventHandler(this.btI2C_Click);
             // 
             // chkBluetooth
             // 
@@ -94,7 +86,6 @@ namespace ZensaNor
         private System.Windows.Forms.GroupBox gbMotor;
         private System.Windows.Forms.GroupBox gbButton;
         private System.Windows.Forms.GroupBox gbAnalog;
-        private System.Windows.Forms.Button btI2C;
         private System.Windows.Forms.CheckBox chkBluetooth;
         private System.Windows.Forms.Button btOK;
         private System.Windows.Forms.Button btCancel;

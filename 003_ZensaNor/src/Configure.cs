@@ -17,6 +17,7 @@ namespace ZensaNor
         private CheckBox[] chkDC, chkServo, chkButton, chkSensor;
         private ComboBox[] cbSensor;
         private Connector[] connectors;
+        private I2CSelect i2cSelect;         // A4 が I2C デバイスの間, 横に出す I2C デバイスの選択
 
         private static readonly string[] ServoPorts = { "D9", "D10", "D11", "D12", "D2", "D4", "D7", "D8" };
 
@@ -25,6 +26,8 @@ namespace ZensaNor
             InitializeComponent();
             target = conf;
             edit = new stRobotIOStatus(conf);
+            i2cSelect = new I2CSelect(edit);
+            i2cSelect.setI2CStat(edit);
             gbButton.Text = Resources.str_parts_button;
             chkDC = createChecks(gbMotor, new[] { "M1", "M2" }, 16, Resources.str_parts_dc_motor + " ");
             chkServo = createChecks(gbMotor, ServoPorts, 44, "");
@@ -35,8 +38,11 @@ namespace ZensaNor
             connectors = new Connector[(int)RobotIO.SensorCount];
             for (int i = 0; i < chkSensor.Length; i++)
             {
-                chkSensor[i] = new CheckBox { Text = "A" + i, Location = new Point(12, 20 + i * 28), AutoSize = true };
-                cbSensor[i] = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(60, 18 + i * 28), Size = new Size(200, 20) };
+                chkSensor[i] = newCheck("A" + i, 12, 20 + i * 28);
+                cbSensor[i] = new ComboBox();
+                cbSensor[i].DropDownStyle = ComboBoxStyle.DropDownList;
+                cbSensor[i].Location = new Point(60, 18 + i * 28);
+                cbSensor[i].Size = new Size(200, 20);
                 gbAnalog.Controls.Add(chkSensor[i]);
                 gbAnalog.Controls.Add(cbSensor[i]);
                 // A0,A1: 超音波センサー, A4: I2C デバイス, A6,A7: 入力専用
@@ -55,7 +61,18 @@ namespace ZensaNor
             foreach (CheckBox ck in chkButton) ck.CheckedChanged += new EventHandler(changed);
             foreach (CheckBox ck in chkSensor) ck.CheckedChanged += new EventHandler(changed);
             foreach (ComboBox cb in cbSensor) cb.SelectedIndexChanged += new EventHandler(changed);
+            this.Shown += new EventHandler(changed);
+            this.FormClosed += new FormClosedEventHandler(Configure_FormClosed);
             updateEnabled();
+        }
+
+        private static CheckBox newCheck(string text, int x, int y)
+        {
+            CheckBox check = new CheckBox();
+            check.Text = text;
+            check.Location = new Point(x, y);
+            check.AutoSize = true;
+            return check;
         }
 
         private CheckBox[] createChecks(GroupBox gb, string[] names, int y, string prefix)
@@ -63,7 +80,7 @@ namespace ZensaNor
             CheckBox[] checks = new CheckBox[names.Length];
             for (int i = 0; i < names.Length; i++)
             {
-                checks[i] = new CheckBox { Text = prefix + names[i], Location = new Point(12 + i * 58 + (prefix != "" ? i * 60 : 0), y), AutoSize = true };
+                checks[i] = newCheck(prefix + names[i], 12 + i * 58 + (prefix != "" ? i * 60 : 0), y);
                 gb.Controls.Add(checks[i]);
             }
             return checks;
@@ -114,10 +131,6 @@ namespace ZensaNor
         private void changed(object sender, EventArgs e)
         {
             updateEnabled();
-            // I2C デバイスを選んだときはデバイスを選ぶ
-            if (sender == cbSensor[4] && chkSensor[4].Checked && selectedKind(4) == (int)PartsID.I2CDevice
-                && !edit.fI2C1Used && !edit.fI2C2Used && !edit.fI2C3Used)
-                btI2C_Click(sender, e);
         }
 
         /// <summary>
@@ -133,17 +146,19 @@ namespace ZensaNor
                 chkSensor[i].Enabled = free;
                 cbSensor[i].Enabled = free && chkSensor[i].Checked;
             }
-            btI2C.Enabled = i2c;
+            // A4 が I2C デバイスの間は I2C デバイスの選択を横に出す
+            if (!i2c || !Visible)
+                i2cSelect.Hide();
+            else if (!i2cSelect.Visible)
+            {
+                i2cSelect.Location = new Point(Right, Top);
+                i2cSelect.Show(this);
+            }
         }
 
-        private void btI2C_Click(object sender, EventArgs e)
+        private void Configure_FormClosed(object sender, FormClosedEventArgs e)
         {
-            using (I2CSelect select = new I2CSelect(edit))
-            {
-                select.setI2CStat(edit);
-                select.StartPosition = FormStartPosition.CenterParent;
-                select.ShowDialog(this);
-            }
+            i2cSelect.Dispose();
         }
 
         private void btOK_Click(object sender, EventArgs e)

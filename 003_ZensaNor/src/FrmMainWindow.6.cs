@@ -279,8 +279,8 @@ namespace ZensaNor
             sensorViewer.Show();
 
             // While the viewer is open, every action that would send other commands over the same
-            // port is disabled. endSensorViewer turns them back on, except tsmiIRRecord, which it
-            // leaves alone.
+            // port is disabled. endSensorViewer turns them back on, tsmiIRRecord as the parts
+            // configuration allows.
             tsmiIRRecord.Enabled = false;
             tsmiServoCalib.Enabled = false;
             tsmiSvRTMode.Enabled = false;
@@ -372,6 +372,7 @@ namespace ZensaNor
 
             stmiMenuTransfer.Enabled = true;
             tsmiPinCnf.Enabled = true;
+            checkMenuItemValidity();
 
             pbDic[pbSvRTMode.Name] = true;
             pbSvRTMode.Image = ZensaNor.Properties.Resources.act_test;

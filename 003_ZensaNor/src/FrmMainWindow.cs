@@ -189,6 +189,9 @@ namespace ZensaNor {
             mainMenu.Parent = this;
             subMenu1.Parent = this;
             subMenu2.Parent = this;
+            mainMenu.setPropertyChange();
+            subMenu1.setPropertyChange();
+            subMenu2.setPropertyChange();
 
             //平仮名変換
             if (hiraganaMode) {
@@ -756,6 +759,7 @@ namespace ZensaNor {
                 tmp = openedFile.Split(new char[] { '\\' });
                 isMultiSelect = false;
                 this.Text = Properties.Resources.str_software_name + ": " + tmp[tmp.Length - 1];
+                isFileModified = false;
                 return true;
             }
             return false;

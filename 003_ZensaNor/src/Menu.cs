@@ -800,6 +800,10 @@ namespace ZensaNor
                 case InstructionID.WaitTop: localDragIcon = Properties.Resources.curWait; break;
             }
 
+            // The drag is disarmed before it starts, so one press starts at most one drag, also
+            // when a queued mouse move reaches this handler from inside DoDragDrop.
+            pbActMouseDownPoint = Point.Empty;
+
             // If it is "Sub Function Setting Block" is out of judgment
             if ((InstructionID)category != InstructionID.SubfuncTop)
             {
@@ -829,8 +833,6 @@ namespace ZensaNor
                     srcActionPictureBox.DoDragDrop(srcActionPictureBox, DragDropEffects.All);
                 }
             }
-            // The drag is disarmed after every attempt, so one press starts at most one drag.
-            pbActMouseDownPoint = Point.Empty;
         }
 
         // Processing when the mouse button is released in the instruction block area
@@ -1525,16 +1527,17 @@ namespace ZensaNor
                 result2 = false; // If there is a repeat block at the end
 
             cms.Items[0].Enabled = result;  // Clear menu
-            cms.Items[2].Enabled = result2; // Delete menu
-            cms.Items[3].Enabled = result3; // Insert menu
+            cms.Items[2].Enabled = result2; // Insert menu
+            cms.Items[3].Enabled = result3; // Delete menu
         }
 
         // Menu item click
-        // 0 : Clear, 1 : -, 2 : Delete, 3 : Insert 
+        // 0 : Clear, 1 : -, 2 : Insert, 3 : Delete
         private void cmsMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             // History is pushed before any change, including the reset of the selection.
             ehPushHistory(sender, e);
+            ((FrmMainWindow)Parent).IsFileModified = true;
 
             (Parent as FrmMainWindow).isMultiSelect = false;
             resetMultiSelect();
@@ -1562,6 +1565,9 @@ namespace ZensaNor
         /// <param name="e">Event parameter</param>
         private void pb_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            // 選択しただけではプログラムは変わらない
+            if (e.PropertyName != "fSelect")
+                ((FrmMainWindow)Parent).IsFileModified = true;
         }
 
         private string convTime2Label(int time)
@@ -2820,7 +2826,10 @@ namespace ZensaNor
                     {
                         Number n = new Number(i.loopNumber);
                         if (n.ShowDialog(this) == DialogResult.OK)
+                        {
                             i.loopNumber = n.getNumber();
+                            ((FrmMainWindow)Parent).IsFileModified = true;
+                        }
                         n.Dispose();
 
                         string qtipstring;

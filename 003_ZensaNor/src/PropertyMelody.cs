@@ -49,10 +49,11 @@ namespace ZensaNor
                                rest + " " + Resources.str_prop_melody_comb_qtr, rest + " " + Resources.str_prop_melody_comb_half,
                                rest + " " + Resources.str_prop_melody_comb_whole };
 
+            // 譜面の下に並べる (リソースで置いた部品は文字の大きさに合わせて広がっている)
             for (int i = 0; i < MelodyLength; i++)
             {
-                cbCode[i] = createCombo(130 + i * 73, 38, pitches);
-                cbNote[i] = createCombo(130 + i * 73, 66, notes);
+                cbCode[i] = createCombo(pbScore.Left + i * 73, 38, pitches);
+                cbNote[i] = createCombo(pbScore.Left + i * 73, 66, notes);
             }
         }
 

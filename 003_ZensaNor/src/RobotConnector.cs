@@ -417,8 +417,8 @@ namespace ZensaNor
                 case BlockID.BLOCK_ID_MOVE_BACKWARD: d1 = (byte)ActCommand.MOVE_BACWARD; break;
                 case BlockID.BLOCK_ID_TURNROUND:
                     if (0 == pb.rotateDirection)
-                        d1 = (byte)ActCommand.MOVE_TURN_LEFT;
-                    else d1 = (byte)ActCommand.MOVE_TURN_RIGHT;
+                        d1 = (byte)ActCommand.MOVE_TURN_RIGHT;
+                    else d1 = (byte)ActCommand.MOVE_TURN_LEFT;
                     break;
                 case BlockID.BLOCK_ID_STOP: d1 = (byte)ActCommand.MOVE_STOP; break;
                 // An unlisted block ID still sends a frame, with command byte 0.

@@ -8,7 +8,7 @@ protocol the icon environment speaks over the serial port, so that its jobs run 
   F6 (gyro calibration) are answered 01.
 - Frames ED ED <counter> <payload> DE are answered 01. The payload is 3 bytes, except the frame
   after a sync-servo header 34 <len> 00, which has <len> bytes. A retransmitted frame (same
-  counter) is answered again but not executed twice.
+  counter and payload as the last) is answered again but not executed twice.
 - After the set-up frames of sensor view, gyro calibration or IR record end (80 80 00), it streams
   readings that change over time, in the formats the host parses, until F4.
 - Program upload: avrdude -carduino speaks the STK500 v1 bootloader protocol; it is answered as an
@@ -44,7 +44,7 @@ class Board:
         self.parts = []           # (index, kind) of the set-up frames
         self.ir_pin = None
         self.state, self.buf, self.need = 'idle', bytearray(), 0
-        self.last_counter = None
+        self.last_frame = None    # (counter, payload) of the last executed frame
         self.var_len, self.var_counter = None, None
         self.flash, self.flash_end, self.address = bytearray(b'\xff' * FLASH_SIZE), 0, 0
         self.tick = 0
@@ -84,8 +84,8 @@ class Board:
         if self.state == 'footer':
             self.state = 'idle'
             if b == 0xDE:
-                if self.counter != self.last_counter:
-                    self.last_counter = self.counter
+                if (self.counter, bytes(self.buf)) != self.last_frame:
+                    self.last_frame = (self.counter, bytes(self.buf))
                     self.frame(bytes(self.buf))
                 self.send(ACK)                          # after the log line, so a host that has its ACK finds it
             return
@@ -104,7 +104,7 @@ class Board:
         self.log(MODES[b])
         self.streaming = False
         if b == 0xF0:
-            self.last_counter, self.var_len = None, None
+            self.last_frame, self.var_len = None, None
         if b != 0xF4:
             self.mode = b
 

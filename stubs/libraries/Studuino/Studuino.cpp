@@ -22,7 +22,8 @@ void Studuino::InitSensorPort(byte trigger, byte echo, byte pid) { pinMode(PIN[t
 void Studuino::InitI2CPort(byte pid) { if (pid == PIDACCELEROMETER) accel.begin(); else if (pid == PIDGYROSCOPE) gyro.initialize(); else color.begin(); }
 void Studuino::InitBluetooth() { Serial.begin(115200); btCommand = 0xFF; }
 void Studuino::SetDCMotorCalibration(byte *rate) { dcRate[0] = rate[0]; dcRate[1] = rate[1]; }
-void Studuino::SetServomotorCalibration(char *offset) { for (byte i = 0; i < 8; i++) servoOffset[i] = offset[i]; }
+// offset[] comes in the order D2, D4, D7, D8, D9, D10, D11, D12; servoOffset[] is in port order from D9
+void Studuino::SetServomotorCalibration(char *offset) { for (byte i = 0; i < 8; i++) servoOffset[i] = offset[(i + 4) % 8]; }
 
 void Studuino::DCMotor(byte port, byte direction, byte power, unsigned long time, byte brake)
 {
