@@ -10,7 +10,7 @@ gcc -shared -fPIC -O2 -o stubs/board/bin/modemctl.so stubs/board/modemctl.c -ldl
 export LD_PRELOAD=$PWD/stubs/board/bin/modemctl.so
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -1)
 out=$(mktemp)
-xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow "$@" 2>&1 | tee "$out"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/Tests.dll -noshadow "$@" 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")

@@ -30,6 +30,7 @@ namespace Tests
                     ActionPictureBox dc = Icon.Drop(menu, 1, 0x3000);
                     ActionPictureBox servo = Icon.Drop(menu, 2, 0x4001);
                     ActionPictureBox led = Icon.Drop(menu, 3, 0x5000);
+                    ActionPictureBox turn = Icon.Drop(menu, 4, 0x107);              // turn to the right, as the panel shows it
                     Icon.Answering(f => { }, () => Item(w, "tsmiSvRTMode").Checked = true);
 
                     w.displayPropertyControl(forward, true);
@@ -42,6 +43,7 @@ namespace Tests
                     w.displayPropertyControl(servo, true);
                     w.displayPropertyControl(led, true);
                     Icon.Get<RadioButton>(Icon.Get<UserControl>(w, "propLED"), "rbLEDOn").Checked = true;
+                    w.displayPropertyControl(turn, true);
                     Item(w, "tsmiSvRTMode").Checked = false;
 
                     string[] log = board.Lines();
@@ -53,6 +55,7 @@ namespace Tests
                     Assert.Contains("sync servo header length=8", log);
                     Assert.Contains("sync servo ports=[0, 1, 2] angles=[90, 120, 90] delay=8", log);
                     Assert.Contains("LED port=4 on", log);
+                    Assert.Contains("move command=6 stop=1 speed=10 time=10", log);    // clockwise, as the built program turns
                     Assert.Equal("leave test mode", log.Last());
                 });
         }
@@ -64,9 +67,22 @@ namespace Tests
                 Icon.Run(() =>
                 {
                     FrmMainWindow w = Icon.Window();
-                    Icon.Drop(Icon.MainMenu(w), 0, 0x100);
-                    Icon.Drop(Icon.MainMenu(w), 1, 0x6000);
+                    stRobotIOStatus io = FrmMainWindow.stRobotIOConf;
+                    io.fOptionParts = true;
+                    io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.IRReceive;
+                    FrmMainWindow.orderIR.Add(0x10EFu);
+                    FrmMainWindow.lstIR.Add(0x10EFu, "up");
+                    ZensaNor.Menu menu = Icon.MainMenu(w);
+                    Icon.Drop(menu, 0, 0x100);
+                    Icon.Drop(menu, 1, 0x6000);
+                    CondPictureBox ir = Icon.DropCondition(menu, 1, 0x400);
+                    ir.sensor1Kind = (int)PartsID.IRReceive; ir.sensor1PinIndex = 2; ir.sensor1Threshold = 0x10EF;
+                    Icon.Answering(f => { }, () => { Icon.DropRepeat(menu, 0, 0x800); Icon.DropRepeat(menu, 1, 0x801); });
                     Icon.Answering(f => { }, () => Icon.Call(w, "pbRunProgram_Click", Icon.Get<PictureBox>(w, "pbRunProgram"), EventArgs.Empty));
+
+                    string source = File.ReadAllText(Path.Combine(Icon.Common, "tools", "build", "UserProgram.cpp"));
+                    Assert.Contains("board.RegisterIRValue(0x10EF);", source);
+                    Assert.Contains("for (int i = 0;i < 5", source);
 
                     byte[] hex = HexImage(Path.Combine(Icon.Common, "tools", "build", "UserProgram.cpp.hex"));
                     byte[] image = File.ReadAllBytes(board.Image);
@@ -96,7 +112,12 @@ namespace Tests
                 Icon.Run(() =>
                 {
                     FrmMainWindow w = Icon.Window();                           // light sensors on A6 and A7
+                    stRobotIOStatus io = FrmMainWindow.stRobotIOConf;
+                    io.fOptionParts = true;
+                    io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.IRReceive;
+                    Icon.Call(w, "checkMenuItemValidity");
                     Icon.Answering(f => { }, () => Item(w, "tsmiSensorValues").PerformClick());
+                    Assert.False(Item(w, "tsmiIRRecord").Enabled);
                     Form viewer = Icon.Get<Form>(w, "sensorViewer");
                     TrackBar a6 = Icon.Get<TrackBar>(viewer, "tbSensor7");
                     Label a6Value = Icon.Get<Label>(viewer, "lbValue7");
@@ -105,11 +126,14 @@ namespace Tests
                     Assert.True(seen.Count > 2, string.Join(",", seen));       // the values change as they stream
                     Assert.Equal(a6.Value.ToString(), a6Value.Text);
                     Item(w, "tsmiSensorValues").PerformClick();
+                    Assert.True(Item(w, "tsmiIRRecord").Enabled);              // IR learning again, as the parts allow
 
                     string[] log = board.Lines();
-                    Assert.Contains("sensor view", log);
-                    Assert.Contains("set-up part index=6 kind=1", log);
-                    Assert.Contains("set-up end: sensor view", log);
+                    Assert.Equal(new[] { "sensor view", "set-up start", "set-up part index=0 kind=0", "set-up part index=1 kind=0",
+                                         "set-up part index=3 kind=0", "set-up part index=2 kind=5", "set-up part index=4 kind=2",
+                                         "set-up part index=5 kind=3", "set-up part index=6 kind=1", "set-up part index=7 kind=1",
+                                         "set-up size=8", "set-up gyro offset=0", "set-up end: sensor view" },
+                                 log.SkipWhile(l => l != "sensor view").Take(13));     // every set-up frame the window sent
                     Assert.Equal("leave mode", log.Last());
                 });
         }
@@ -154,13 +178,17 @@ namespace Tests
                     io.fOptionParts = true;
                     io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.Temperature;
                     io.nSns5Kind = (int)PartsID.I2CDevice; io.fI2C2Used = true;
-                    string shown = null;
+                    string shown = null, temperature = null;
                     Icon.Answering(f =>
                     {
                         if (!(f is SensorCalib)) return true;
                         Label gyro = Icon.Get<Label>(f, "lbCalibPre");
-                        if (!gyro.Text.Contains("G")) return false;                // wait for a gyro reading
+                        Label celsius = Icon.Get<Label>(f.Controls.Find("tc2", true)[0], "lbValue");
+                        if (!gyro.Text.Contains("G") || !celsius.Text.EndsWith("℃")) return false;   // wait for both readings
                         shown = gyro.Text;
+                        temperature = celsius.Text;
+                        Icon.Get<NumericUpDown>(f, "nudTemp").Value = int.Parse(temperature.TrimEnd('℃')) + 3;   // the room is 3 degrees warmer
+                        Icon.Get<Button>(f, "btTempCalib").PerformClick();
                         Icon.Get<Button>(f, "btCalibGyro").PerformClick();
                         Icon.Get<Button>(f, "btClose").PerformClick();
                         return true;
@@ -172,6 +200,8 @@ namespace Tests
                     short offset = BitConverter.ToInt16(saved, 0);
                     Assert.Equal(FrmMainWindow.svOffset.offsetGyro, offset);
                     Assert.InRange(offset, -16384 + 15500, -16384 + 16500);
+                    Assert.InRange(int.Parse(temperature.TrimEnd('℃')), 1, 69);
+                    Assert.Equal(3, BitConverter.ToInt16(saved, 2 + 2 * 2));             // the offset of A2
                     string[] log = board.Lines();
                     Assert.Contains("gyro calibration", log);
                     Assert.Contains("set-up part index=2 kind=6", log);
@@ -209,14 +239,21 @@ namespace Tests
         [Fact]
         public void WithoutTheBoardTestModeEndsInNotConnected()
         {
-            Icon.Run(() =>
+            string devices = Path.Combine(Icon.Root, "devices");
+            File.WriteAllText(devices, "");                                    // WMI answers, with no board among the devices
+            Environment.SetEnvironmentVariable("PNP_DEVICES", devices);
+            try
             {
-                FrmMainWindow w = Icon.Window();
-                int dialogs = 0;
-                Icon.Answering(f => { dialogs++; f.DialogResult = DialogResult.Cancel; }, () => Item(w, "tsmiSvRTMode").Checked = true);
-                Assert.False(Item(w, "tsmiSvRTMode").Checked);
-                Assert.True(dialogs >= 2);                                      // the port chooser, then "not connected"
-            });
+                Icon.Run(() =>
+                {
+                    FrmMainWindow w = Icon.Window();
+                    List<string> shown = new List<string>();
+                    Icon.Answering(f => shown.Add(Icon.Get<string>(f, "msgbox_text")), () => Item(w, "tsmiSvRTMode").Checked = true);
+                    Assert.False(Item(w, "tsmiSvRTMode").Checked);
+                    Assert.Equal(new[] { "The board is not connected." + Environment.NewLine + "Connect the board with the USB cable and try again." }, shown);
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("PNP_DEVICES", null); }
         }
 
         // A port that answers every frame with a fixed reply, or stays silent.

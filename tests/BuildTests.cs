@@ -12,47 +12,6 @@ namespace Tests
     {
         public BuildTests() { Icon.Install(tools: true); }
 
-        static string HexFile { get { return Path.Combine(Icon.Common, "tools", "build", "UserProgram.cpp.hex"); } }
-
-        static int Build(FrmMainWindow w, out string error)
-        {
-            object[] source = { "" };                                      // ref and out values come back in the arrays
-            Icon.Call(w, "createArduinoLangageSourceCode", source);
-            object[] args = { source[0], null };
-            int result = (int)Icon.Call(w, "buildUserProgram", args);
-            error = (string)args[1];
-            return result;
-        }
-
-        [Fact]
-        public void ProgramOfSeveralBlocksCompilesForTheBoard()
-        {
-            Icon.Run(() =>
-            {
-                FrmMainWindow w = Icon.Window();
-                FrmMainWindow.orderIR.Add(0x10EFu);
-                FrmMainWindow.lstIR.Add(0x10EFu, "up");
-                FrmMainWindow.stRobotIOConf.fSns3Used = true;            // an IR receiver on A2
-                FrmMainWindow.stRobotIOConf.fBtn3Used = false;
-                FrmMainWindow.stRobotIOConf.nSns3Kind = (int)PartsID.IRReceive;
-                IconEnvironmentTests.BuildRow(w);
-                ZensaNor.Menu menu = Icon.MainMenu(w);
-                CondPictureBox light = Icon.DropCondition(menu, 1, 0x400);
-                light.sensor1Kind = (int)PartsID.Light; light.sensor1PinIndex = 6; light.sensor1Threshold = 40; light.sensor1Expression = 1;
-                CondPictureBox ir = Icon.DropCondition(menu, 2, 0x400);
-                ir.sensor1Kind = (int)PartsID.IRReceive; ir.sensor1PinIndex = 2; ir.sensor1Threshold = 0x10EF;
-                Icon.Answering(f => { }, () => { Icon.DropRepeat(menu, 0, 0x800); Icon.DropRepeat(menu, 3, 0x801); });
-
-                string error;
-                Assert.Equal(1, Build(w, out error));                     // BuildSuccess
-                string source = File.ReadAllText(Path.Combine(Icon.Common, "tools", "build", "UserProgram.cpp"));
-                Assert.Contains("board.RegisterIRValue(0x10EF);", source);
-                Assert.Contains("for (int i = 0;i < 5", source);
-                Assert.StartsWith(":", File.ReadAllText(HexFile));
-                Assert.Contains("bytes", error);
-            });
-        }
-
         [Fact]
         public void UnfinishedRepeatAndOversizedProgramStopWithTheirMessages()
         {

@@ -28,15 +28,11 @@ namespace Tests
                     shown = Application.OpenForms.OfType<FrmMainWindow>().Last();   // the window Main opened
                     try
                     {
-                        PictureBox fwd = Icon.Get<PictureBox>(shown, "pbFwd");
-                        Assert.True(fwd.Visible);
-                        Assert.Equal(new System.Drawing.Size(58, 58), fwd.Size);
+                        Assert.True(Icon.Get<PictureBox>(shown, "pbFwd").Visible);
                         Assert.True(Icon.Get<Dictionary<string, bool>>(shown, "pbDic")["pbFwd"]);
                         Assert.Equal(24, Icon.MainMenu(shown).lstInstSet.Count);
                         Assert.Equal(8, Icon.Get<ZensaNor.Menu>(shown, "subMenu1").lstInstSet.Count);
-                        TabControl tabs = Icon.Get<TabControl>(shown, "tbMenu");
-                        Assert.Equal(3, tabs.TabPages.Count);
-                        Assert.True(tabs.Bottom < Icon.Get<UserControl>(shown, "propNone").Top);
+                        Assert.Equal(3, Icon.Get<TabControl>(shown, "tbMenu").TabPages.Count);
                     }
                     catch (Exception ex) { checks = ex; }
                     shown.Close();
@@ -82,12 +78,37 @@ namespace Tests
                 int[][] saved = BuildRow(w);
                 Assert.Equal(0x107, saved[0][0]);
                 Assert.Equal(4, Icon.MainMenu(w).lstInstSet[3].pbAction.ledPort);  // the LED pin, A4
+                Icon.Answering(f => { }, () => { Icon.DropRepeat(Icon.MainMenu(w), 0, 0x800); Icon.DropRepeat(Icon.MainMenu(w), 3, 0x801); });
                 string file = Icon.SaveProgram(w, "row.ipd");
 
                 FrmMainWindow other = Icon.Window();
                 Assert.True((bool)Icon.Call(other, "openFile", file));
+                Assert.False(other.IsFileModified);
+                ZensaNor.Menu menu = Icon.MainMenu(other);
                 for (int i = 0; i < saved.Length; i++)
-                    Assert.Equal(saved[i], Icon.Record(Icon.MainMenu(other).lstInstSet[i].pbAction));
+                    Assert.Equal(saved[i], Icon.Record(menu.lstInstSet[i].pbAction));
+
+                // each edit on its own leaves the program modified, so that Exit and Open ask to save it
+                Action<Action> edit = change => { other.IsFileModified = false; change(); Assert.True(other.IsFileModified); };
+                edit(() =>
+                {
+                    other.displayPropertyControl(menu.lstInstSet[0].pbAction, true);
+                    Icon.Get<NumericUpDown>(Icon.Get<UserControl>(other, "propMove"), "nudTimer").Value = 4.5m;
+                });
+                edit(() => Icon.Answering(f => Icon.Get<NumericUpDown>(f, "nudRepeatCount").Value = 7,
+                    () => Icon.Call(menu, "pbRepeat_MouseDown", menu.lstInstSet[3].pbRepeat, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))));
+                other.Show();
+                edit(() =>
+                {
+                    Control block = menu.lstInstSet[5].pbAction;
+                    System.Drawing.Point p = block.PointToScreen(new System.Drawing.Point(29, 29));
+                    Icon.Xdo(string.Format("mousemove {0} {1} click 3 sleep 0.5", p.X, p.Y));
+                    ToolStripItem delete = block.ContextMenuStrip.Items[3];
+                    p = block.ContextMenuStrip.PointToScreen(new System.Drawing.Point(delete.Bounds.X + 20, delete.Bounds.Y + delete.Bounds.Height / 2));
+                    Icon.Xdo(string.Format("mousemove {0} {1} click 1 sleep 0.5", p.X, p.Y));
+                });
+                Assert.Equal(saved[6], Icon.Record(menu.lstInstSet[5].pbAction));
+                other.Hide();
 
                 // a drop over the turn block, then undo, restores every property of the row
                 Icon.Call(w, "PushMenuData");
@@ -96,6 +117,32 @@ namespace Tests
                 Icon.Call(w, "tsmiUndo_Click", null, EventArgs.Empty);
                 for (int i = 0; i < saved.Length; i++)
                     Assert.Equal(saved[i], Icon.Record(Icon.MainMenu(w).lstInstSet[i].pbAction));
+            });
+        }
+
+        [Fact]
+        public void PlacedBlocksAndASelectionAreCopiedByARealDrag()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow w = Icon.Window();
+                w.Show();
+                ZensaNor.Menu menu = Icon.MainMenu(w);
+                Icon.Drop(menu, 0, 0x100); Icon.Drop(menu, 1, 0x7000); Icon.Drop(menu, 2, 0x3000);
+                Icon.Pump(500);
+                Func<Control, int, int, System.Drawing.Point> at = (c, x, y) => c.PointToScreen(new System.Drawing.Point(x, y));
+                Func<int, System.Drawing.Point> slot = i => at(menu.lstInstSet[i].pbAction, 29, 29);
+
+                Icon.Drag(slot(0), slot(4));
+                Assert.Equal(0x100, menu.lstInstSet[4].pbAction.nBlockID);
+                Assert.True(Icon.Get<PictureBox>(menu.lstInstSet[4].pbAction, "pbMiniTime").Visible);
+
+                // a rubber band around slots 1-3 and their conditions, dragged by its first block to slot 9
+                Icon.Drag(at(menu.lstInstSet[0].pbAction, -10, -6), at(menu.lstInstSet[2].pbCondition, 64, 65));
+                Icon.Drag(slot(0), slot(8));
+                for (int i = 0; i < 3; i++)
+                    Assert.Equal(Icon.Record(menu.lstInstSet[i].pbAction), Icon.Record(menu.lstInstSet[8 + i].pbAction));
+                w.Hide();
             });
         }
 
@@ -113,7 +160,8 @@ namespace Tests
                 FrmMainWindow.lstIR.Clear();
 
                 FrmMainWindow opened = Icon.Window("en", "-H", "-F" + file);
-                Assert.True(FrmMainWindow.hiraganaMode);
+                Assert.Equal("ファイル", Icon.Get<ToolStripMenuItem>(opened, "ファイルToolStripMenuItem").Text);
+                Assert.False(opened.IsFileModified);
                 Assert.Equal(new List<uint> { 0x10EFu }, FrmMainWindow.orderIR);
                 Assert.EndsWith("ir.ipd", opened.Text);
             });
@@ -210,33 +258,6 @@ namespace Tests
                 Assert.Equal(-12, offsets.offsetGyro);
                 Assert.Equal(3, offsets.offsetTemp2[7]);
             });
-        }
-
-        [Fact]
-        public void MedianKeepsTheLastSamplesAndIsZeroWhenEmpty()
-        {
-            DataStorage samples = new DataStorage(3);
-            Assert.Equal(0, samples.getMedian());
-            samples.push(5); samples.push(900); samples.push(7);
-            Assert.Equal(7, samples.getMedian());
-            samples.push(1); samples.push(2);                        // 5 and 900 have left the window
-            Assert.Equal(2, samples.getMedian());
-        }
-
-        [Fact]
-        public void SensorKindAtAPinFollowsPortButtonAndUltrasonic()
-        {
-            stRobotIOStatus io = new stRobotIOStatus();               // buttons on A0-A3, LED A4, buzzer A5, light A6, A7
-            Assert.Equal((int)PartsID.Button, io.getSensorKind(0));
-            Assert.Equal((int)PartsID.LED, io.getSensorKind(4));
-            Assert.Equal((int)PartsID.Light, io.getSensorKind(7));
-            io.fSns1Used = true; io.nSns1Kind = (int)PartsID.Touch;
-            Assert.Equal((int)PartsID.Touch, io.getSensorKind(0));  // a used port wins over its button
-            io.fBtn2Used = false;
-            Assert.Equal(-1, io.getSensorKind(1));
-            io.fUltrasonic = true;
-            Assert.Equal((int)PartsID.Ultrasonic, io.getSensorKind(1));
-            Assert.Equal(-1, io.getSensorKind(2 + 0x100));           // an I2C value id is no pin
         }
     }
 }

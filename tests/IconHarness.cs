@@ -46,6 +46,7 @@ namespace Tests
             Exception error = null;
             Thread t = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
             t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;                   // a window left hanging does not keep the runner alive
             t.Start();
             Assert.True(t.Join(120000), "UI thread timed out");
             if (error != null) throw new Exception(error.Message, error);
@@ -82,6 +83,23 @@ namespace Tests
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
+        }
+
+        // A drag as a user makes it, with the X pointer (xdotool): a press at from, many small moves
+        // to to, a release; the window's messages are processed meanwhile.
+        public static void Drag(System.Drawing.Point from, System.Drawing.Point to)
+        {
+            string commands = string.Format("mousemove {0} {1} sleep 0.2 mousedown 1 sleep 0.2 ", from.X, from.Y);
+            for (int i = 1; i <= 30; i++)
+                commands += string.Format("mousemove {0} {1} sleep 0.04 ", from.X + (to.X - from.X) * i / 30, from.Y + (to.Y - from.Y) * i / 30);
+            Xdo(commands + "sleep 0.3 mouseup 1 sleep 0.5");
+        }
+
+        // Runs xdotool's commands (real pointer and key input) while the window's messages are processed.
+        public static void Xdo(string commands)
+        {
+            Process xdo = Process.Start(new ProcessStartInfo("xdotool", commands) { UseShellExecute = false });
+            while (!xdo.HasExited) Pump(20);
         }
 
         public static FrmMainWindow Window(params string[] args)

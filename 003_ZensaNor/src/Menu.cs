@@ -810,8 +810,11 @@ namespace ZensaNor
                 // For multiple & drag judgment not
                 if (isMulti)
                 {
-                    // Drug Exchange Processing
-                    srcActionPictureBox.DoDragDrop(menuData, DragDropEffects.All);
+                    // Drug Exchange Processing. The drop can arrive after DoDragDrop returns, when the
+                    // selection below is cleared, so the drag carries its own copy of it.
+                    DragDropDataMulti dragData = menuData;
+                    dragData.source = (MyPictureBox[,])menuData.source.Clone();
+                    srcActionPictureBox.DoDragDrop(dragData, DragDropEffects.All);
 
                     // Multiple processing end
                     (Parent as FrmMainWindow).isMultiSelect = false;
