@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
 
@@ -13,20 +12,21 @@ namespace NorroMex
     {
         private WebClient client;
         private ProgressBar progress = new ProgressBar();
+        private Button cancel = new Button();
 
         public DownloadProgress(WebClient wc)
         {
             client = wc;
-            Text = "Download";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlBox = false;
-            ClientSize = new Size(320, 80);
-            progress.SetBounds(12, 12, 296, 20);
-            Button cancel = new Button { Text = "Cancel", Bounds = new Rectangle(222, 44, 86, 26) };
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(DownloadProgress));
+            resources.ApplyResources(progress, "progress");
+            resources.ApplyResources(cancel, "cancel");
             cancel.Click += (s, e) => client.CancelAsync();
             Controls.Add(progress);
             Controls.Add(cancel);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            ControlBox = false;
+            resources.ApplyResources(this, "$this");
             client.DownloadProgressChanged += client_DownloadProgressChanged;
             client.DownloadFileCompleted += client_DownloadFileCompleted;
         }

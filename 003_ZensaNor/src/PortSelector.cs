@@ -1,4 +1,4 @@
-using System.Drawing;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace ZensaNor
@@ -9,23 +9,27 @@ namespace ZensaNor
     public class PortSelector : Form
     {
         private ComboBox cmbPorts = new ComboBox();
+        private Button btOK = new Button();
+        private Button btCancel = new Button();
 
         public PortSelector(string[] ports)
         {
-            Text = "COM";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(260, 80);
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(PortSelector));
+            resources.ApplyResources(cmbPorts, "cmbPorts");
             cmbPorts.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbPorts.Items.AddRange(ports);
             if (ports.Length > 0) cmbPorts.SelectedIndex = 0;
-            cmbPorts.SetBounds(12, 12, 236, 20);
-            Button btOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(80, 44, 80, 26) };
-            Button btCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(168, 44, 80, 26) };
+            resources.ApplyResources(btOK, "btOK");
+            btOK.DialogResult = DialogResult.OK;
+            resources.ApplyResources(btCancel, "btCancel");
+            btCancel.DialogResult = DialogResult.Cancel;
             Controls.AddRange(new Control[] { cmbPorts, btOK, btCancel });
             AcceptButton = btOK;
             CancelButton = btCancel;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            MaximizeBox = MinimizeBox = false;
+            resources.ApplyResources(this, "$this");
         }
 
         public string getPort()

@@ -7,10 +7,15 @@ namespace ZensaNor
     public class ServoOffset
     {
         private int[] offsets = new int[8];
-        private DCCalibInfo dcCalib = new DCCalibInfo { calibM1 = 100, calibM2 = 100 };
+        private DCCalibInfo dcCalib;
 
         public short offsetGyro { get; set; }
         public short[] offsetTemp2 = new short[8];
+
+        public ServoOffset()
+        {
+            setDCCalib(100, 100);
+        }
 
         public int getValue(int port)
         {

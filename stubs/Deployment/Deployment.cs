@@ -23,8 +23,6 @@ namespace System.Deployment.Application
 
     public enum DeploymentProgressState
     {
-        DownloadingDeploymentInformation,
-        DownloadingApplicationInformation,
         DownloadingApplicationFiles
     }
 

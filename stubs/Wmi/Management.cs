@@ -54,8 +54,6 @@ namespace System.Management
             this.items = items;
         }
 
-        public int Count { get { return items.Count; } }
-
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();

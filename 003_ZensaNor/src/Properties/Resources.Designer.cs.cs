@@ -1610,6 +1610,19 @@ namespace ZensaNor.Properties {
         /// <summary>
         ///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
         /// </summary>
+        internal static System.Drawing.Bitmap speedBar1 {
+            get {
+                // Members are ordered by name as text, so speedBar10 sits between speedBar1 and
+                // speedBar2. The set runs 1 to 10 with no speedBar0, and a name built from 0 or 11
+                // gets null.
+                object obj = ResourceManager.GetObject("speedBar1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+        /// </summary>
         internal static System.Drawing.Bitmap up {
             get {
                 object obj = ResourceManager.GetObject("up", resourceCulture);
@@ -1617,19 +1630,12 @@ namespace ZensaNor.Properties {
             }
         }
         
+        /// <summary>
+        ///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+        /// </summary>
         internal static System.Drawing.Bitmap down {
             get {
                 object obj = ResourceManager.GetObject("down", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap speedBar1 {
-            get {
-                // Members are ordered by name as text, so speedBar10 sits between speedBar1 and
-                // speedBar2. The set runs 1 to 10 with no speedBar0, and a name built from 0 or 11
-                // gets null.
-                object obj = ResourceManager.GetObject("speedBar1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
