@@ -67,9 +67,7 @@ namespace Tests
                 Icon.Run(() =>
                 {
                     FrmMainWindow w = Icon.Window();
-                    stRobotIOStatus io = FrmMainWindow.stRobotIOConf;
-                    io.fOptionParts = true;
-                    io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.IRReceive;
+                    Icon.IRReceiverOnA2();
                     FrmMainWindow.orderIR.Add(0x10EFu);
                     FrmMainWindow.lstIR.Add(0x10EFu, "up");
                     ZensaNor.Menu menu = Icon.MainMenu(w);
@@ -112,9 +110,7 @@ namespace Tests
                 Icon.Run(() =>
                 {
                     FrmMainWindow w = Icon.Window();                           // light sensors on A6 and A7
-                    stRobotIOStatus io = FrmMainWindow.stRobotIOConf;
-                    io.fOptionParts = true;
-                    io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.IRReceive;
+                    Icon.IRReceiverOnA2();
                     Icon.Call(w, "checkMenuItemValidity");
                     Icon.Answering(f => { }, () => Item(w, "tsmiSensorValues").PerformClick());
                     Assert.False(Item(w, "tsmiIRRecord").Enabled);
@@ -216,9 +212,7 @@ namespace Tests
                 Icon.Run(() =>
                 {
                     FrmMainWindow w = Icon.Window();
-                    stRobotIOStatus io = FrmMainWindow.stRobotIOConf;
-                    io.fOptionParts = true;
-                    io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.IRReceive;
+                    Icon.IRReceiverOnA2();
                     Icon.Answering(f =>
                     {
                         if (!(f is IRRecord)) return true;

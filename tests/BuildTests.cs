@@ -19,9 +19,8 @@ namespace Tests
             {
                 FrmMainWindow w = Icon.Window();
                 stRobotIOStatus io = FrmMainWindow.stRobotIOConf;
-                io.fOptionParts = true;
+                Icon.IRReceiverOnA2();
                 io.fSns7Used = true; io.nSns7Kind = (int)PartsID.Temperature;
-                io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.IRReceive;
                 FrmMainWindow.orderIR.Add(0x10EFu);
                 FrmMainWindow.lstIR.Add(0x10EFu, "up");
                 List<Form> dialogs = new List<Form>();

@@ -140,6 +140,14 @@ namespace Tests
             t.GetProperty(name, All).SetValue(null, value);
         }
 
+        // Extension parts on, and an IR receiver on A2 in place of its button.
+        public static void IRReceiverOnA2()
+        {
+            stRobotIOStatus io = FrmMainWindow.stRobotIOConf;
+            io.fOptionParts = true;
+            io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.IRReceive;
+        }
+
         public static ZensaNor.Menu MainMenu(FrmMainWindow w) { return Get<ZensaNor.Menu>(w, "mainMenu"); }
 
         // Drops a palette block (an InstructionID value) into slot `slot` of a menu, through the

@@ -84,9 +84,10 @@ class Board:
         if self.state == 'footer':
             self.state = 'idle'
             if b == 0xDE:
-                if (self.counter, bytes(self.buf)) != self.last_frame:
-                    self.last_frame = (self.counter, bytes(self.buf))
-                    self.frame(bytes(self.buf))
+                frame = (self.counter, bytes(self.buf))
+                if frame != self.last_frame:
+                    self.last_frame = frame
+                    self.frame(frame[1])
                 self.send(ACK)                          # after the log line, so a host that has its ACK finds it
             return
         if self.state == 'stk':
