@@ -142,6 +142,16 @@ namespace Tests
                 Icon.Drag(slot(0), slot(8));
                 for (int i = 0; i < 3; i++)
                     Assert.Equal(Icon.Record(menu.lstInstSet[i].pbAction), Icon.Record(menu.lstInstSet[8 + i].pbAction));
+
+                // the wait block dragged by its small icons arrives; a click on them arms no drag for the moves after it
+                System.Drawing.Point icon = at(Icon.Get<PictureBox>(menu.lstInstSet[1].pbAction, "pbMiniSec"), 8, 8);
+                Icon.Drag(icon, slot(5));
+                Assert.Equal(0x7000, menu.lstInstSet[5].pbAction.nBlockID);
+                string moves = string.Format("mousemove {0} {1} click 1 sleep 0.3 ", icon.X, icon.Y);
+                for (int i = 1; i <= 20; i++)
+                    moves += string.Format("mousemove {0} {1} sleep 0.04 ", icon.X + (slot(6).X - icon.X) * i / 20, icon.Y - 20 + (slot(6).Y - icon.Y + 20) * i / 20);
+                Icon.Xdo(moves + "sleep 0.3 click 1 sleep 0.5");
+                Assert.Equal(-1, menu.lstInstSet[6].pbAction.nBlockID);
                 w.Hide();
             });
         }
@@ -236,6 +246,32 @@ namespace Tests
                 Assert.False(dc.fDisable);
                 Assert.Equal(0, dc.dcMotorPort);                   // moved to the remaining motor, M1
                 Assert.True(reported);
+
+                // A4 on the I2C device with two sensors; reopened, the selector beside the dialog takes a real click
+                Icon.Answering(f =>
+                {
+                    if (!(f is Configure)) return;
+                    Icon.Get<CheckBox[]>(f, "chkSensor")[4].Checked = true;
+                    Icon.Get<ComboBox[]>(f, "cbSensor")[4].SelectedItem = Icon.Call(typeof(Configure), "nameOf", (int)PartsID.I2CDevice);
+                    Form selector = Icon.Get<Form>(f, "i2cSelect");
+                    Icon.Get<CheckBox>(selector, "checkBox1").Checked = Icon.Get<CheckBox>(selector, "checkBox2").Checked = true;
+                    Icon.Get<Button>(f, "btOK").PerformClick();
+                }, () => Icon.Call(w, "tsmiPinCnf_Click", null, EventArgs.Empty));
+                bool clicked = false;
+                Icon.Answering(f =>
+                {
+                    if (!(f is Configure)) return true;
+                    Form selector = Icon.Get<Form>(f, "i2cSelect");
+                    if (!selector.Visible || clicked) return false;
+                    clicked = true;
+                    CheckBox gyro = Icon.Get<CheckBox>(selector, "checkBox2");
+                    System.Drawing.Point p = gyro.PointToScreen(new System.Drawing.Point(7, gyro.Height / 2));
+                    Icon.Xdo(string.Format("mousemove {0} {1} click 1 sleep 0.5", p.X, p.Y));
+                    Icon.Get<Button>(f, "btOK").PerformClick();
+                    return true;
+                }, () => Icon.Call(w, "tsmiPinCnf_Click", null, EventArgs.Empty));
+                Assert.True(FrmMainWindow.stRobotIOConf.fI2C1Used);
+                Assert.False(FrmMainWindow.stRobotIOConf.fI2C2Used);
             });
         }
 

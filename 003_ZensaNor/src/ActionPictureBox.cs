@@ -158,10 +158,18 @@ namespace ZensaNor
             pb.SizeMode = PictureBoxSizeMode.StretchImage;
             pb.BackColor = Color.Transparent;
             pb.Visible = false;
-            // ミニアイコンのクリックはブロックを送り手として親に渡す
-            pb.MouseDown += (sender, e) => childMouseDown(this, new MouseEventArgs(e.Button, e.Clicks, e.X + pb.Left, e.Y + pb.Top, e.Delta));
+            // ミニアイコンのクリックはブロックを送り手として親に渡す。アイコンがマウスを捕まえるので,
+            // 続く移動と離すのもブロックのものとして渡す (ドラッグの開始と解除)
+            pb.MouseDown += (sender, e) => childMouseDown(this, onBlock(pb, e));
+            pb.MouseMove += (sender, e) => OnMouseMove(onBlock(pb, e));
+            pb.MouseUp += (sender, e) => OnMouseUp(onBlock(pb, e));
             Controls.Add(pb);
             return pb;
+        }
+
+        private static MouseEventArgs onBlock(PictureBox pb, MouseEventArgs e)
+        {
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + pb.Left, e.Y + pb.Top, e.Delta);
         }
 
         private static Image tableImage(Bitmap[] table, int index)
@@ -227,10 +235,11 @@ namespace ZensaNor
         {
             if (nBlockID == -1)
             {
+                // アイコンは枠を変える前に隠す (Mono は BorderStyle でウィンドウを作り直し, その後に隠したアイコンが残る)
+                hidePropertyIcons();
                 Image = null;
                 BackColor = Color.White;
                 BorderStyle = BorderStyle.FixedSingle;
-                hidePropertyIcons();
                 return;
             }
             switch ((InstructionID)getBlockCategory())

@@ -61,7 +61,8 @@ namespace ZensaNor
             foreach (CheckBox ck in chkButton) ck.CheckedChanged += new EventHandler(changed);
             foreach (CheckBox ck in chkSensor) ck.CheckedChanged += new EventHandler(changed);
             foreach (ComboBox cb in cbSensor) cb.SelectedIndexChanged += new EventHandler(changed);
-            this.Shown += new EventHandler(changed);
+            // Mono は Shown をモーダルループが他のウィンドウを無効にする前に出すので, I2C の選択はその後に出す
+            this.Shown += (sender, e) => BeginInvoke(new EventHandler(changed), sender, e);
             this.FormClosed += new FormClosedEventHandler(Configure_FormClosed);
             updateEnabled();
         }

@@ -651,6 +651,7 @@ namespace ZensaNor
         {
             // Menu data is pushed before the colour changes, on both checking and unchecking.
             this.PushMenuData2();
+            isFileModified = true;
             CheckBox cb = sender as CheckBox;
 
             if (cb.Checked)

@@ -1,13 +1,48 @@
 /* Part of the board stand-in: a pseudo-terminal has no modem-control lines, so the ioctls that
  * set or read DTR and RTS fail on it ("Inappropriate ioctl for device"). Mono's SerialPort and
  * avrdude both pulse DTR when they open the board's port. Loaded with LD_PRELOAD, this lets those
- * ioctls succeed on a pseudo-terminal; every other call goes to the C library unchanged. */
+ * ioctls succeed on a pseudo-terminal. A pseudo-terminal also keeps what the board sent while no
+ * program held it open, where a real serial port drops it: a freshly opened one is emptied of
+ * that. Every other call goes to the C library unchanged. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
+#include <fcntl.h>
 #include <stdarg.h>
+#include <string.h>
 #include <sys/ioctl.h>
 #include <termios.h>
+#include <unistd.h>
+
+/* the C library's open or open64, named by symbol; a pseudo-terminal's slave is emptied of what
+ * waited in it before this open */
+static int open_flushed(const char *symbol, const char *path, int flags, va_list ap)
+{
+    int (*real_open)(const char *, int, ...) = (int (*)(const char *, int, ...))dlsym(RTLD_NEXT, symbol);
+    int fd = real_open(path, flags, va_arg(ap, mode_t));
+    char name[64];
+    if (fd >= 0 && ttyname_r(fd, name, sizeof name) == 0 && strncmp(name, "/dev/pts/", 9) == 0)
+        tcflush(fd, TCIFLUSH);
+    return fd;
+}
+
+int open(const char *path, int flags, ...)
+{
+    va_list ap;
+    va_start(ap, flags);
+    int fd = open_flushed("open", path, flags, ap);
+    va_end(ap);
+    return fd;
+}
+
+int open64(const char *path, int flags, ...)
+{
+    va_list ap;
+    va_start(ap, flags);
+    int fd = open_flushed("open64", path, flags, ap);
+    va_end(ap);
+    return fd;
+}
 
 int ioctl(int fd, unsigned long request, ...)
 {
