@@ -172,31 +172,26 @@ namespace ZensaNor
             return new MouseEventArgs(e.Button, e.Clicks, e.X + pb.Left, e.Y + pb.Top, e.Delta);
         }
 
-        private static Image tableImage(Bitmap[] table, int index)
-        {
-            return table[index];
-        }
-
         #region ミニアイコン
-        public void setMoveSpeedMiniIcon(int speed) { pbMiniSpeed.Image = tableImage(bmpSpeedIcon, speed); }
-        public void setMoveTimeMiniIcon(int sec) { pbMiniTime.Image = tableImage(bmpTimerIcon, sec); }
-        public void setBrakeMiniIcon(int stopMode) { pbMiniBrake.Image = tableImage(bmpBrakeIcon, stopMode); }
+        public void setMoveSpeedMiniIcon(int speed) { pbMiniSpeed.Image = bmpSpeedIcon[speed]; }
+        public void setMoveTimeMiniIcon(int sec) { pbMiniTime.Image = bmpTimerIcon[sec]; }
+        public void setBrakeMiniIcon(int stopMode) { pbMiniBrake.Image = bmpBrakeIcon[stopMode]; }
         public void setRotationIcon(int direction)
         {
             Image = direction == 0 ? (fDisable ? Resources.disable_entity_rotation : Resources.entity_rotation)
                                    : (fDisable ? Resources.disable_entity_rotation_rev : Resources.entity_rotation_rev);
         }
-        public void setDCMotorSpeedMiniIcon(int speed) { pbMiniSpeed.Image = tableImage(bmpSpeedIcon, speed); }
-        public void setDCMotorTimeMiniIcon(int sec) { pbMiniTime.Image = tableImage(bmpTimerIcon, sec); }
-        public void setDCMotorNumberMiniIcon(int port) { pbMiniNumber.Image = tableImage(bmpNumberIcon, port); }
-        public void setDCMotorDirectionMiniIcon(int direction) { pbMiniDirection.Image = tableImage(bmpDirectionIcon, direction); }
+        public void setDCMotorSpeedMiniIcon(int speed) { pbMiniSpeed.Image = bmpSpeedIcon[speed]; }
+        public void setDCMotorTimeMiniIcon(int sec) { pbMiniTime.Image = bmpTimerIcon[sec]; }
+        public void setDCMotorNumberMiniIcon(int port) { pbMiniNumber.Image = bmpNumberIcon[port]; }
+        public void setDCMotorDirectionMiniIcon(int direction) { pbMiniDirection.Image = bmpDirectionIcon[direction]; }
         public void setLEDIcon(int light)
         {
             Image = fDisable ? Resources.disable_led : (light == 1 ? Resources.led : Resources.led_off);
         }
-        public void setWaitHourMiniIcon(int hour) { pbMiniHour.Image = tableImage(bmpWaitIcon, hour); }
-        public void setWaitMinMiniIcon(int min) { pbMiniMin.Image = tableImage(bmpWaitIcon, min); }
-        public void setWaitSecMiniIcon(int sec) { pbMiniSec.Image = tableImage(bmpWaitIcon, sec); }
+        public void setWaitHourMiniIcon(int hour) { pbMiniHour.Image = bmpWaitIcon[hour]; }
+        public void setWaitMinMiniIcon(int min) { pbMiniMin.Image = bmpWaitIcon[min]; }
+        public void setWaitSecMiniIcon(int sec) { pbMiniSec.Image = bmpWaitIcon[sec]; }
         public void setWaitBackImage() { Image = Resources.wait_back; }
         #endregion
 

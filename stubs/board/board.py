@@ -42,7 +42,6 @@ class Board:
         self.mode = None          # the raw mode byte last received
         self.streaming = False
         self.parts = []           # (index, kind) of the set-up frames
-        self.ir_pin = None
         self.state, self.buf, self.need = 'idle', bytearray(), 0
         self.last_frame = None    # (counter, payload) of the last executed frame
         self.var_len, self.var_counter = None, None
@@ -127,13 +126,12 @@ class Board:
         if self.mode == 0xF2:
             self.test_command(d1, d2, d3)
         elif d1 == 0x40:
-            self.parts, self.ir_pin = [], None
+            self.parts = []
             self.log('set-up start')
         elif d1 == 0x00:
             self.parts.append((d2, d3))
             self.log('set-up part index=%d kind=%d' % (d2, d3))
         elif d1 == 0x33:
-            self.ir_pin = d2
             self.log('set-up size=%d' % d2)
         elif d1 == 0x35:
             self.log('set-up gyro offset=%d' % int.from_bytes(bytes([d2, d3]), 'little', signed=True))
