@@ -272,6 +272,30 @@ namespace Tests
                 }, () => Icon.Call(w, "tsmiPinCnf_Click", null, EventArgs.Empty));
                 Assert.True(FrmMainWindow.stRobotIOConf.fI2C1Used);
                 Assert.False(FrmMainWindow.stRobotIOConf.fI2C2Used);
+
+                // An invalid OK (no I2C sensor ticked) leaves the dialog open with its edits, to be corrected
+                bool busy = false, warned = false, stayed = false;
+                object kind = null;
+                Icon.Answering(f =>
+                {
+                    if (!(f is Configure)) return warned = true;     // the message box
+                    if (busy) return false;
+                    busy = true;
+                    Form selector = Icon.Get<Form>(f, "i2cSelect");
+                    Icon.Get<CheckBox>(selector, "checkBox1").Checked = false;
+                    Icon.Get<Button>(f, "btOK").PerformClick();
+                    stayed = f.Visible && selector.Visible;
+                    kind = Icon.Get<ComboBox[]>(f, "cbSensor")[4].SelectedItem;
+                    if (!stayed) return true;
+                    Icon.Get<CheckBox>(selector, "checkBox3").Checked = true;
+                    Icon.Get<Button>(f, "btOK").PerformClick();
+                    return true;
+                }, () => Icon.Call(w, "tsmiPinCnf_Click", null, EventArgs.Empty));
+                Assert.True(warned);
+                Assert.True(stayed);
+                Assert.Equal(Icon.Call(typeof(Configure), "nameOf", (int)PartsID.I2CDevice), kind);
+                Assert.False(FrmMainWindow.stRobotIOConf.fI2C1Used);
+                Assert.True(FrmMainWindow.stRobotIOConf.fI2C3Used);
             });
         }
 

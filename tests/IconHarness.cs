@@ -59,7 +59,8 @@ namespace Tests
             Answering(f => { answer(f); return true; }, body);
         }
 
-        // The same, with answer called again on each idle moment until it returns true.
+        // The same, with answer called again on each idle moment until it returns true; the dialogs
+        // opened after one it leaves are answered meanwhile.
         public static void Answering(Func<Form, bool> answer, Action body)
         {
             var done = new System.Collections.Generic.HashSet<Form>();
@@ -68,7 +69,7 @@ namespace Tests
                 foreach (Form f in Application.OpenForms)
                     if (f.Modal && !done.Contains(f))
                     {
-                        if (!answer(f)) return;
+                        if (!answer(f)) continue;
                         done.Add(f);
                         if (f.Visible) f.DialogResult = DialogResult.OK;
                         return;

@@ -49,7 +49,6 @@ namespace ZensaNor
             // 
             // btOK
             // 
-            this.btOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.btOK, "btOK");
             this.btOK.Name = "btOK";
             this.btOK.Click += new System.EventHandler(this.btOK_Click);

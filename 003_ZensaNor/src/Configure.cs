@@ -178,7 +178,6 @@ namespace ZensaNor
             if (irReceivers > 1 || (i2c && !edit.fI2C1Used && !edit.fI2C2Used && !edit.fI2C3Used))
             {
                 MessageBox.Show(Resources.str_msg_io_invalid_selection);
-                DialogResult = DialogResult.None;
                 return;
             }
 
@@ -198,6 +197,7 @@ namespace ZensaNor
             if (!i2c) edit.fI2C1Used = edit.fI2C2Used = edit.fI2C3Used = false;
             edit.fBluetooth = chkBluetooth.Enabled && chkBluetooth.Checked;
             target.resetRobotIOConfiguration(edit);
+            DialogResult = DialogResult.OK;
         }
     }
 }
