@@ -25,7 +25,20 @@ namespace Tests
             Environment.SetEnvironmentVariable("PNP_DEVICES", devices);
         }
 
-        public string[] Lines() { return File.ReadAllLines(Log); }
+        // The program's wait for an answer can end on a byte that was already waiting (a streamed
+        // value, the spare ACK of a repeated frame) before the board has read its last command, so
+        // the log is read once it has stayed the same for a quiet time, at most a few seconds on.
+        public string[] Lines()
+        {
+            long length = -1;
+            for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < 5000; Thread.Sleep(300))
+            {
+                long now = new FileInfo(Log).Length;
+                if (now == length) break;
+                length = now;
+            }
+            return File.ReadAllLines(Log);
+        }
 
         public void Dispose()
         {

@@ -3,7 +3,8 @@
  * avrdude both pulse DTR when they open the board's port. Loaded with LD_PRELOAD, this lets those
  * ioctls succeed on a pseudo-terminal. A pseudo-terminal also keeps what the board sent while no
  * program held it open, where a real serial port drops it: a freshly opened one is emptied of
- * that. Every other call goes to the C library unchanged. */
+ * that. An output flush on a pseudo-terminal leaves what was written, as a serial line that has
+ * already sent it would. Every other call goes to the C library unchanged. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
@@ -14,16 +15,32 @@
 #include <termios.h>
 #include <unistd.h>
 
+static int is_pseudo_terminal(int fd)
+{
+    char name[64];
+    return ttyname_r(fd, name, sizeof name) == 0 && strncmp(name, "/dev/pts/", 9) == 0;
+}
+
 /* the C library's open or open64, named by symbol; a pseudo-terminal's slave is emptied of what
  * waited in it before this open */
 static int open_flushed(const char *symbol, const char *path, int flags, va_list ap)
 {
     int (*real_open)(const char *, int, ...) = (int (*)(const char *, int, ...))dlsym(RTLD_NEXT, symbol);
     int fd = real_open(path, flags, va_arg(ap, mode_t));
-    char name[64];
-    if (fd >= 0 && ttyname_r(fd, name, sizeof name) == 0 && strncmp(name, "/dev/pts/", 9) == 0)
+    if (fd >= 0 && is_pseudo_terminal(fd))
         tcflush(fd, TCIFLUSH);
     return fd;
+}
+
+/* on a pseudo-terminal the board's reader has not yet taken what an output flush would drop */
+int tcflush(int fd, int queue)
+{
+    static int (*real_tcflush)(int, int);
+    if (!real_tcflush)
+        real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
+    if (queue == TCOFLUSH && is_pseudo_terminal(fd))
+        return 0;
+    return real_tcflush(fd, queue);
 }
 
 int open(const char *path, int flags, ...)
