@@ -225,8 +225,9 @@ namespace Tests
 
                     Assert.Equal("forward", FrmMainWindow.lstIR[0x00FF30CFu]);
                     Assert.True(File.Exists(Common("ir_record_ini")));
-                    Assert.Contains("set-up size=16", board.Lines());          // the receiver's pin, A2
-                    Assert.Equal("leave mode", board.Lines().Last());
+                    string[] log = board.Lines();
+                    Assert.Contains("set-up size=16", log);          // the receiver's pin, A2
+                    Assert.Equal("leave mode", log.Last());
                 });
         }
 
