@@ -464,12 +464,12 @@ namespace ZensaNor
                         int threshold = this.Sensors[i].kind == (int)StuduinoPart.I2CDevice.ID ? this.Sensors[i].threshold - 5 : this.Sensors[i].threshold;
                         int mini = this.Sensors[i].kind == (int)StuduinoPart.I2CDevice.ID ? this.Sensors[i].minimum - 5 : this.Sensors[i].minimum;
                         int maxi = this.Sensors[i].kind == (int)StuduinoPart.I2CDevice.ID ? this.Sensors[i].maximum - 5 : this.Sensors[i].maximum;
-                        // This check looks only at the port id and not the kind, so any sensor
-                        // whose port equals a Bluetooth acceleration id also gets the minus-5
+                        // Bluetooth acceleration values also get the minus-5
                         // offset.
-                        if (this.Sensors[i].port == ValueTypeBT.AccX.id ||
+                        if (this.Sensors[i].kind == (int)StuduinoPart.Bluetooth.ID &&
+                            (this.Sensors[i].port == ValueTypeBT.AccX.id ||
                             this.Sensors[i].port == ValueTypeBT.AccY.id ||
-                            this.Sensors[i].port == ValueTypeBT.AccZ.id) {
+                            this.Sensors[i].port == ValueTypeBT.AccZ.id)) {
                             threshold = this.Sensors[i].threshold - 5;
                             mini = this.Sensors[i].minimum - 5;
                             maxi = this.Sensors[i].maximum - 5;
