@@ -328,7 +328,7 @@ namespace ZensaNor {
                     byte[] data = new byte[Flength];
                     fs.Read(data, 0, Flength);
 
-                    for (i = 0; i < 8; i++) {
+                    for (i = 0; i < 8 && i < Flength; i++) {
                         // Each stored byte is read as a signed value, so 0xFB gives -5 rather than
                         // 251. Offsets outside -15..15 fall back to 0, and only the first eight
                         // bytes are used, one per servo port.
@@ -342,6 +342,9 @@ namespace ZensaNor {
             }
             catch (FileNotFoundException) {
                 //no initialize file.
+            }
+            catch (DirectoryNotFoundException) {
+                //no initialize folder.
             }
 
 
@@ -373,6 +376,9 @@ namespace ZensaNor {
             catch (FileNotFoundException) {
                 //no initialize file.
             }
+            catch (DirectoryNotFoundException) {
+                //no initialize folder.
+            }
 
             //センサー補正値の読み込み
             try {
@@ -384,20 +390,25 @@ namespace ZensaNor {
                     // Layout is one Int16 gyro offset at byte 0, then eight Int16 values at bytes
                     // 2, 4, … 16, so a full file is 18 bytes. BitConverter uses the machine byte
                     // order, so the file must be written the same way it is read.
-                    svOffset.offsetGyro = (Int16)BitConverter.ToInt16(data, 0);
-                    for (int j = 0; j < 8; j++) {
-                        svOffset.offsetTemp2[j] = (Int16)BitConverter.ToInt16(data, 2 * (j + 1));
+                    if (Flength >= 18) {
+                        svOffset.offsetGyro = (Int16)BitConverter.ToInt16(data, 0);
+                        for (int j = 0; j < 8; j++) {
+                            svOffset.offsetTemp2[j] = (Int16)BitConverter.ToInt16(data, 2 * (j + 1));
+                        }
                     }
                 }
             }
             catch (FileNotFoundException) {
                 //no initialize file.
             }
+            catch (DirectoryNotFoundException) {
+                //no initialize folder.
+            }
 
             // サーボオフセットファイルの保存先ディレクトリを作成しておく。
             string iniDir = System.IO.Path.GetDirectoryName(iniFile);
             // The directory is created after the reads. A missing folder only makes the reads
-            // above hit FileNotFoundException, and it is ready for later saves.
+            // above hit DirectoryNotFoundException, and it is ready for later saves.
             if (!System.IO.Directory.Exists(iniDir))
                 System.IO.Directory.CreateDirectory(iniDir);
 
