@@ -781,8 +781,8 @@ namespace ZensaNor
             uint category = srcActionPictureBox.getBlockCategory();
             uint index = srcActionPictureBox.getBlockIndex();
 
-            // Block IDs without a case keep the previous cursor icon. GiveFeedback needs
-            // localDragIcon to be set before the first drag.
+            // Block IDs without a case keep the previous cursor icon. GiveFeedback uses the
+            // default cursor while localDragIcon is still unset.
             switch ((InstructionID)srcActionPictureBox.nBlockID)
             {
                 case InstructionID.ALeft: localDragIcon = Properties.Resources.curFwdLeft; break;
@@ -1066,9 +1066,8 @@ namespace ZensaNor
                             if (menuData.source[i, 1].Equals(ap))
                                 return;
 
-                    // multiSelectOwner is set whenever isMultiSelect is true (MouseUp sets both),
-                    // so it is not null here.
-                    multiSelectOwner.resetRectMulti();
+                    // A press outside the selection clears it everywhere, as in pbAction_MouseDown.
+                    resetMultiSelect();
                     (Parent as FrmMainWindow).isMultiSelect = false;
                 }
 
@@ -1908,8 +1907,9 @@ namespace ZensaNor
         {
             // This replaces the system drag cursor with the block-specific icon chosen in
             // pbAction_MouseMove.
-            e.UseDefaultCursors = false;
-            Cursor.Current = new Cursor(localDragIcon.Handle);
+            e.UseDefaultCursors = (localDragIcon == null);
+            if (localDragIcon != null)
+                Cursor.Current = new Cursor(localDragIcon.Handle);
         }
 
         /// <summary>
