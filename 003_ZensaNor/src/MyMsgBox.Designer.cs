@@ -33,7 +33,7 @@ namespace ZensaNor
 				this.row = num2 + 1;
 				num2++;
 			}
-			this.tbMsg.Height = System.Windows.Forms.TextRenderer.MeasureText(msg, this.tbMsg.Font).Height + this.tbMsg.Margin.Vertical;
+			this.tbMsg.Height = System.Windows.Forms.TextRenderer.MeasureText(msg, this.tbMsg.Font, new System.Drawing.Size(this.tbMsg.ClientSize.Width, int.MaxValue), System.Windows.Forms.TextFormatFlags.WordBreak | System.Windows.Forms.TextFormatFlags.TextBoxControl).Height + this.tbMsg.Margin.Vertical;
 			this.panel1.Height = this.tbMsg.Height + 50;
 			this.btOK.Location = new System.Drawing.Point(this.btOK.Location.X, this.panel1.Location.Y + this.panel1.Size.Height + 14);
 		}
