@@ -92,7 +92,26 @@ namespace ZensaNor
             {
                 return;
             }
-            int value = int.Parse(box.Text);
+            int value;
+            if (!int.TryParse(box.Text, out value))
+            {
+                bool digitsOnly = true;
+                foreach (char c in box.Text)
+                {
+                    if (c < '0' || c > '9')
+                    {
+                        digitsOnly = false;
+                    }
+                }
+                if (!digitsOnly)
+                {
+                    // Text that is not a number is replaced with the current speed.
+                    box.Text = tbSpeed.Value.ToString();
+                    return;
+                }
+                // Too many digits for an int; it is above the range and clamps to the maximum.
+                value = int.MaxValue;
+            }
             //範囲外 0以下
             if (value < 1)
             {
