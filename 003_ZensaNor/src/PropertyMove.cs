@@ -99,6 +99,11 @@ namespace ZensaNor
             }
             else
             {
+                gbSpeed.Enabled = true;
+                gbSpeed.Visible = true;
+                gbStop.Enabled = true;
+                gbStop.Visible = true;
+
                 // 旋回の場合
                 if( t.nBlockID == 0x107 )
                 {
