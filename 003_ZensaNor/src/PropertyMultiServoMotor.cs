@@ -72,8 +72,8 @@ namespace ZensaNor
         {
             targetBlock = t;
             // targetBlock is set before the controls are filled, so each change below flows back
-            // into the block through the event handlers. Unchecking a port here also clears the
-            // block's enabled flag for it.
+            // into the block through the event handlers. Unchecking a port here leaves the
+            // block's enabled flag for it as it is.
             bool[] pro = {targetBlock.multiServoMotorPort1Enabled,
                 targetBlock.multiServoMotorPort2Enabled,targetBlock.multiServoMotorPort3Enabled,
                 targetBlock.multiServoMotorPort4Enabled,targetBlock.multiServoMotorPort5Enabled,
@@ -92,7 +92,9 @@ namespace ZensaNor
                 else
                 {
                     degrees[i].Value = (Decimal)degList[i];
+                    targetBlock = null;
                     ports[i].Checked = false;
+                    targetBlock = t;
                 }
             }
             // TrackBar throws if the stored speed is outside its range of 0..20.
