@@ -896,7 +896,13 @@ namespace ZensaNor
                 case ExpressionID.OutRange:
                     // Range modes expect the int[] payload built in lblThreshold_MouseDown, where
                     // element 1 tells which handle is moving.
-                    if (((int[])e.Data.GetData(typeof(int[])))[1] == 0)
+                    int[] data = e.Data.GetData(typeof(int[])) as int[];
+                    if (data == null)
+                    {
+                        this.setThresholdBar(this.threshold[sel], this.minimum[sel], this.maximum[sel], this.statusExpression[sel], sel);
+                        e.Effect = DragDropEffects.None;
+                    }
+                    else if (data[1] == 0)
                     {
                         if (index >= this.maximum[sel])
                         {
