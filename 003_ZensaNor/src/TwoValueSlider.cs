@@ -143,6 +143,9 @@ namespace ZensaNor
 			changeState(OUTRANGE);
 			value1 = MINIMUM+10;
 			value2 = MAXIMUM-10;
+			setValue(value1, value1, value2, ExpressionID.OutRange);
+			setSliderByValue(value1, 0);
+			setSliderByValue(value2, 1);
 		}
 
 		/// <summary>
