@@ -199,13 +199,20 @@ namespace ZensaNor
         {
             TextBox t = (TextBox)sender;
 
-            // An empty box is allowed while typing. int.Parse would throw on it.
+            // An empty box is allowed while typing.
             if( t.Text == "")
             {
                 return;
             }
 
-            int val = int.Parse( t.Text );
+            int val;
+            // Pasted text that is not a number, or too long for an int, goes back to the current
+            // speed.
+            if (!int.TryParse(t.Text, out val))
+            {
+                t.Text = tbSpeed.Value.ToString();
+                return;
+            }
 
             if (val < 1)
             {
