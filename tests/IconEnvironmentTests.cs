@@ -215,6 +215,23 @@ namespace Tests
         public IconRulesTests() { Icon.Install(); }
 
         [Fact]
+        public void SpeedBoxesTakePastedTextThatIsNotANumber()
+        {
+            Icon.Run(() =>
+            {
+                FrmMainWindow w = Icon.Window();
+                // the text goes back to the speed, for the move and the DC motor panel alike
+                foreach (var panel in new[] { new { block = 0x100, name = "propMove" }, new { block = 0x3000, name = "propDCMotor" } })
+                {
+                    Icon.Drop(Icon.MainMenu(w), 0, panel.block);
+                    TextBox speed = Icon.Get<TextBox>(Icon.Get<UserControl>(w, panel.name), "txtbSpeed");
+                    speed.Text = "Studuino";
+                    Assert.Equal("10", speed.Text);
+                }
+            });
+        }
+
+        [Fact]
         public void PartsConfigurationEnablesAndDisablesPaletteAndBlocks()
         {
             Icon.Run(() =>
@@ -318,6 +335,19 @@ namespace Tests
                 Assert.Equal(-12, offsets.offsetGyro);
                 Assert.Equal(3, offsets.offsetTemp2[7]);
             });
+
+            // short files set what they hold; without the common folder the window still opens and makes it
+            File.WriteAllBytes(Path.Combine(Icon.Common, "sv_offset_ini"), new byte[] { 4, 0xFE });
+            File.WriteAllBytes(Path.Combine(Icon.Common, "sensor_calib_ini"), new byte[] { 1, 2, 3 });
+            Icon.Run(() =>
+            {
+                Icon.Window();
+                Assert.Equal(new[] { 4, -2, 0, 0, 0, 0, 0, 0 }, FrmMainWindow.svOffset.getValues());
+                Assert.Equal(0, FrmMainWindow.svOffset.offsetGyro);
+            });
+            Directory.Delete(Icon.Common, true);
+            Icon.Run(() => Icon.Window());
+            Assert.True(Directory.Exists(Icon.Common));
         }
     }
 }
