@@ -107,9 +107,9 @@ namespace ZensaNor
             bool usesPortDegree = false, usesPitchBeat = false, hasIRRemo = false;
             foreach (Menu.InstructionSet instSet in menu.lstInstSet) {
                 if (instSet.pbAction.nBlockID != -1 && !instSet.pbAction.fDisable) {
-                    if (instSet.pbAction.nBlockID == 0x6001) {
+                    if (instSet.pbAction.nBlockID == (int)InstructionID.Melody) {
                         usesPitchBeat = true;
-                    } else if (instSet.pbAction.nBlockID == 0x4001) {
+                    } else if (instSet.pbAction.nBlockID == (int)InstructionID.SvmMulti) {
                         usesPortDegree = true;
                     }
                 }
@@ -142,11 +142,11 @@ namespace ZensaNor
                 src.Add("// No." + (instSet.pbAction.nNumber + 1));
                 src.Add("// --------------------------------------------------");
                 
-                // Block 2048 opens a loop before the row's own braces; NACK from getRepeatCount
-                // means repeat forever. Block 2049 instead marks the row that closes a loop,
+                // A repeat start opens a loop before the row's own braces; NACK from getRepeatCount
+                // means repeat forever. A repeat end instead marks the row that closes a loop,
                 // handled after the row's braces.
                 if (instSet.pbRepeat.nBlockID != -1) {
-                    if (instSet.pbRepeat.nBlockID == 2048) {
+                    if (instSet.pbRepeat.nBlockID == (int)InstructionID.RepStart) {
                         RepeatPictureBox rpcb = instSet.pbRepeat;
                         int times = menu.getRepeatCount(rpcb);
                         if (times == NACK) {
@@ -154,7 +154,7 @@ namespace ZensaNor
                         } else {
                             src.Add("for (int i = 0;i < " + times + "; i++) {");
                         }
-                    } else if (instSet.pbRepeat.nBlockID == 2049) {
+                    } else if (instSet.pbRepeat.nBlockID == (int)InstructionID.RepTime) {
                         isRpctBlock = true;
                     }
                 }
@@ -389,10 +389,10 @@ namespace ZensaNor
                         inConCondNo += " No." + index;
                     }
                     else {
-                        // Block 1024 holds one sensor and 1025 holds two; an unset sensor (-1)
+                        // A one-sensor block holds one sensor and a two-sensor block two; an unset sensor (-1)
                         // makes the row invalid, and IR conditions need at least one recorded IR
                         // code in lstIR.
-                        if (ccb.nBlockID == 1024) {
+                        if (ccb.nBlockID == (int)InstructionID.SensorUnit) {
                             if (ccb.sensor1Kind == -1) {
                                 invalidCondNo += " No." + index;
                             }
@@ -402,7 +402,7 @@ namespace ZensaNor
                                     ldIccNo += " No." + index;
                             }
                         }
-                        if (ccb.nBlockID == 1025) {
+                        if (ccb.nBlockID == (int)InstructionID.SensorPair) {
                             if (ccb.sensor1Kind == -1 || ccb.sensor2Kind == -1) {
                                 invalidCondNo += " No." + index;
                             }

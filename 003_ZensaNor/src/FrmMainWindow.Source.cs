@@ -813,7 +813,7 @@ namespace ZensaNor
         private void setUnitSensorCondition2(ref List<string> src, CondPictureBox target)
         {
             string ifLine;
-            if (target.nBlockID == 1024)
+            if (target.nBlockID == (int)InstructionID.SensorUnit)
             {
                 this.outputCondition(ref src, target, -1);
                 ifLine = "if" + getConditionCode(target.Sensors[0].kind, target.Sensors[0].port, target.Sensors[0].threshold, target.Sensors[0].minimum, target.Sensors[0].maximum, target.Sensors[0].expression, -1) + " {";

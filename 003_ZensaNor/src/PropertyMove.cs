@@ -80,7 +80,7 @@ namespace ZensaNor
             targetBlock = t;
 
             // 休止ボタン
-            if( t.nBlockID == 0x101 )
+            if( t.nBlockID == (int)InstructionID.AStop )
             {
                 gbSpeed.Enabled = false;
                 gbSpeed.Hide();
@@ -105,7 +105,7 @@ namespace ZensaNor
                 gbStop.Visible = true;
 
                 // 旋回の場合
-                if( t.nBlockID == 0x107 )
+                if( t.nBlockID == (int)InstructionID.ARotation )
                 {
                     gbRotation.Visible = true;
                     gbRotation.Enabled = true;

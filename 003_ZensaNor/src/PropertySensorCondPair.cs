@@ -327,9 +327,9 @@ namespace ZensaNor
 
             ((FrmMainWindow)this.Parent).getConfiguration();
 
-            // Block id 1024 takes a single condition, so the second group, the logic combo and the
+            // A one-sensor block takes a single condition, so the second group, the logic combo and the
             // second icon are hidden. Both Sensors entries are still loaded below.
-            if (target.nBlockID == 1024)
+            if (target.nBlockID == (int)InstructionID.SensorUnit)
             {
                 this.gbCompare2.Enabled = false;
                 this.gbCompare2.Hide();

@@ -27,15 +27,15 @@ namespace ZensaNor
         }
 
         /// <summary>
-        /// A newly inserted block with ID 2049 starts disabled; other IDs are left unchanged.
+        /// A newly inserted repeat end starts disabled; other IDs are left unchanged.
         /// </summary>
         public void initializeForInsertionProcessing()
         {
-            if (this.nBlockID == 2048)
+            if (this.nBlockID == (int)InstructionID.RepStart)
             {
                 Initialize();
             }
-            else if (this.nBlockID == 2049)
+            else if (this.nBlockID == (int)InstructionID.RepTime)
             {
                 Initialize();
                 fDisable = true;
@@ -74,11 +74,11 @@ namespace ZensaNor
                 Image = null;
                 return;
             }
-            else if (nBlockID == 2048)
+            else if (nBlockID == (int)InstructionID.RepStart)
             {
                 Image = RepeatIconImages[0];//repにする
             }
-            else if (nBlockID == 2049)
+            else if (nBlockID == (int)InstructionID.RepTime)
             {
                 Image = RepeatIconImages[1];
             }
