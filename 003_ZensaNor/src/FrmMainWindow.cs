@@ -332,7 +332,7 @@ namespace ZensaNor {
                         // Each stored byte is read as a signed value, so 0xFB gives -5 rather than
                         // 251. Offsets outside -15..15 fall back to 0, and only the first eight
                         // bytes are used, one per servo port.
-                        int value = (int)(sbyte)data[i];
+                        int value = (sbyte)data[i];
                         if (value < -15 || value > 15) {
                             value = 0;
                         }
@@ -391,9 +391,9 @@ namespace ZensaNor {
                     // 2, 4, … 16, so a full file is 18 bytes. BitConverter uses the machine byte
                     // order, so the file must be written the same way it is read.
                     if (Flength >= 18) {
-                        svOffset.offsetGyro = (Int16)BitConverter.ToInt16(data, 0);
+                        svOffset.offsetGyro = BitConverter.ToInt16(data, 0);
                         for (int j = 0; j < 8; j++) {
-                            svOffset.offsetTemp2[j] = (Int16)BitConverter.ToInt16(data, 2 * (j + 1));
+                            svOffset.offsetTemp2[j] = BitConverter.ToInt16(data, 2 * (j + 1));
                         }
                     }
                 }
