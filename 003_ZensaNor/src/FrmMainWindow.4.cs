@@ -327,7 +327,8 @@ namespace ZensaNor
         private void PushMenuData2()
         {
             // Builds the same layout as PushMenuData except for the repeat flag, which is stored
-            // inverted here.
+            // inverted here: the only caller, cbRepeat's CheckedChanged handler, runs after the box
+            // has changed, so the inverted flag is the state before the change, which undo restores.
             int[] blkData;
             List<int> list;
 
@@ -363,8 +364,7 @@ namespace ZensaNor
 
             // 繰り返し設定情報
             list = new List<int>();
-            // Here 0 means repeat is on and 1 means it is off, the opposite of PushMenuData and of
-            // the file format.
+            // Here 0 means repeat was on and 1 that it was off.
             list.Add((cbRepeat.Checked) ? 0 : 1);       // ０：設定　１：解除
             menuData.Add(list);
 

@@ -1485,14 +1485,14 @@ namespace ZensaNor
                 result = true;
 
             //--------------------------------------
-            // Identification: Delete menu
+            // Identification: Insert menu
             //--------------------------------------
 
             result2 = (tb.nNumber != lstInstSet.Count - 1);
 
-            // This overwrites the value set above. A delete is offered only when the last slot is
-            // empty and this is not the last slot, because deleting shifts everything left and
-            // frees the last slot.
+            // This overwrites the value set above. An insert is offered only when the last slot is
+            // empty and this is not the last slot, because inserting shifts everything right into
+            // the last slot.
             if (tb.nNumber == lstInstSet.Count - 1)
                 result2 = false;    // Last position
             else if (lstInstSet[lstInstSet.Count - 1].pbAction.nBlockID != -1)
@@ -1500,16 +1500,16 @@ namespace ZensaNor
             else
                 result2 = true;     // Other
 
-            // An open repeat's end block cannot be cleared or used for insert while the repeat is
-            // still being set.
+            // An open repeat's end block cannot be cleared or deleted while the repeat is still
+            // being set.
             if (stCurrentRepInfo.status == (int)RepeatInfo.STATUS.SETTING && tb.nBlockID == (int)InstructionID.RepTime)
             {
                 result = false;
                 result3 = false;
             }
 
-            // Insert is offered only when the neighbours are not both repeat starts. Shifting
-            // between them would leave a start with no room for an end.
+            // Delete is offered only when the neighbours are not both repeat starts. Removing the
+            // block between them would leave a start with no room for an end.
             if (tb.nNumber > 0 && tb.nNumber < lstInstSet.Count - 1)
             {
                 RepeatPictureBox leftNeighbor = lstInstSet[tb.nNumber - 1].pbRepeat;
@@ -1519,8 +1519,8 @@ namespace ZensaNor
                     result3 = false;
             }
 
-            // A repeat end in the last slot, or a start just before it, blocks the delete item.
-            // Shifting would push the end out of the row or leave a start with no room for an end.
+            // A repeat end in the last slot, or a start just before it, blocks the insert item.
+            // Shifting right would push the end out of the row or leave a start with no room for an end.
             if (lstInstSet[lstInstSet.Count - 1].pbRepeat.nBlockID == (int)InstructionID.RepTime)
                 result2 = false; // If the repeat block is at the end
 
