@@ -13,10 +13,10 @@ set -euo pipefail
 cd "$(dirname "$0")"
 root=${1:-install}
 mkdir -p "$root/icon/etc" "$root/common" "$root/html" "$root/block/java/bin" "$root/board"
-cp 003_ZensaNor/bin/Debug/*.exe 003_ZensaNor/bin/Debug/*.dll 003_ZensaNor/bin/Debug/*.config "$root/icon/"
+cp ZensaNor/bin/Debug/*.exe ZensaNor/bin/Debug/*.dll ZensaNor/bin/Debug/*.config "$root/icon/"
 cp stubs/board/etc/*.hex "$root/icon/etc/"
-cp 001_NorroMex/bin/Debug/*.exe 001_NorroMex/bin/Debug/*.dll 001_NorroMex/bin/Debug/*.config "$root/"
-cp 001_NorroMex/html/* "$root/html/"
+cp NorroMex/bin/Debug/*.exe NorroMex/bin/Debug/*.dll NorroMex/bin/Debug/*.config "$root/"
+cp NorroMex/html/* "$root/html/"
 cp stubs/block/Block.exe "$root/block/"
 cp stubs/block/javaw.exe "$root/block/java/bin/"
 cp stubs/board/board.py "$root/board/"
