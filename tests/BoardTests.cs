@@ -9,7 +9,7 @@ using ZensaNor;
 
 namespace Tests
 {
-    // 003's jobs that talk to the board, run from the window against the board stand-in.
+    // The icon environment's jobs that talk to the board, run from the window against the board stand-in.
     public class BoardTests
     {
         public BoardTests() { Icon.Install(tools: true); }

@@ -7,7 +7,7 @@ using ZensaNor;
 
 namespace Tests
 {
-    // 003: building a program for the board with the real AVR toolchain in the install tree.
+    // The icon environment: building a program for the board with the real AVR toolchain in the install tree.
     public class BuildTests
     {
         public BuildTests() { Icon.Install(tools: true); }

@@ -9,7 +9,7 @@ using ZensaNor;
 
 namespace Tests
 {
-    // 003: the icon environment's jobs, through its own window, menus and dialogs.
+    // The icon environment's jobs, through its own window, menus and dialogs.
     public class IconEnvironmentTests
     {
         public IconEnvironmentTests() { Icon.Install(); }

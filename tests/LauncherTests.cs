@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    // 001: the launcher, run as the real program in an install tree laid out by install.sh, with
+    // The launcher, run as the real program in an install tree laid out by install.sh, with
     // the icon environment replaced by a stand-in that logs the arguments it was started with.
     public class LauncherTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    // 002: the serial-port finder, run as the real program against the WMI stand-in's device list.
+    // The serial-port finder, run as the real program against the WMI stand-in's device list.
     public class PortFinderTests
     {
         static string Run(string deviceList)
