@@ -319,6 +319,13 @@ namespace ZensaNor {
             subMenu1.Name = "subMenu1";
             subMenu2.Name = "subMenu2";
 
+            // サーボオフセットファイルの保存先ディレクトリを作成しておく。
+            string iniDir = System.IO.Path.GetDirectoryName(iniFile);
+            // The directory is created before the reads, so a missing folder only makes them hit
+            // FileNotFoundException, and it is ready for later saves.
+            if (!System.IO.Directory.Exists(iniDir))
+                System.IO.Directory.CreateDirectory(iniDir);
+
             //20131108 - サーボオフセット値の読み込み
             svOffset = new ServoOffset();
             int i = 0;
@@ -342,9 +349,6 @@ namespace ZensaNor {
             }
             catch (FileNotFoundException) {
                 //no initialize file.
-            }
-            catch (DirectoryNotFoundException) {
-                //no initialize folder.
             }
 
 
@@ -376,9 +380,6 @@ namespace ZensaNor {
             catch (FileNotFoundException) {
                 //no initialize file.
             }
-            catch (DirectoryNotFoundException) {
-                //no initialize folder.
-            }
 
             //センサー補正値の読み込み
             try {
@@ -401,16 +402,6 @@ namespace ZensaNor {
             catch (FileNotFoundException) {
                 //no initialize file.
             }
-            catch (DirectoryNotFoundException) {
-                //no initialize folder.
-            }
-
-            // サーボオフセットファイルの保存先ディレクトリを作成しておく。
-            string iniDir = System.IO.Path.GetDirectoryName(iniFile);
-            // The directory is created after the reads. A missing folder only makes the reads
-            // above hit DirectoryNotFoundException, and it is ready for later saves.
-            if (!System.IO.Directory.Exists(iniDir))
-                System.IO.Directory.CreateDirectory(iniDir);
 
             // IR data is read after the menus and panels are built.
             readIRiniFile();
