@@ -1324,7 +1324,9 @@ namespace NorroMex
             }
             catch (Exception) { }
             checkFileExistence();
-            this.wbHelp.Refresh();
+            // This runs on the checksum thread, so the browser is refreshed on the window's own
+            // thread. Before the window has a handle the page is not loaded yet and needs none.
+            if (this.IsHandleCreated) this.BeginInvoke(new MethodInvoker(this.wbHelp.Refresh));
             wc.Dispose();
         }
 
