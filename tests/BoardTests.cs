@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 using ZensaNor;
@@ -256,7 +257,7 @@ namespace Tests
         {
             Process p = Process.Start(new ProcessStartInfo("python3", "-c \"" +
                 "import os,sys,tty; m,s=os.openpty(); tty.setraw(s); os.symlink(os.ttyname(s),'COM9'); print('ok',flush=True)\n" +
-                "while True:\n d=os.read(m,64)\n if '" + reply + "' and 0xDE in d: os.write(m,bytes.fromhex('" + reply + "'))\"")
+                "while True:\n d=os.read(m,64)\n if '" + reply + "' and (0xDE in d or 0xF0 in d): os.write(m,bytes.fromhex('" + reply + "'))\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadLine();
             return p;
@@ -274,6 +275,12 @@ namespace Tests
                         connector.forceOpenPort = "COM9";
                         Assert.True(connector.openPort());
                         Assert.Equal(expected.Item2, connector.syncSend(new byte[] { 0x0A, 4, 1 }, 3, false));
+                        if (expected.Item1 != "")
+                        {
+                            var handshake = Task.Run(() => connector.connect(0xF0));          // a board that answers each try with NACK
+                            Assert.True(handshake.Wait(10000));
+                            Assert.Equal((ushort)0, handshake.Result);
+                        }
                         connector.closePort();
                     }
                     finally { port.Kill(); port.WaitForExit(); File.Delete("COM9"); }

@@ -235,6 +235,7 @@ namespace ZensaNor
             {
                 System.Diagnostics.Debug.WriteLine(e);
                 writeConnectionLog("Exception", e.Message, e.Source, e.StackTrace);
+                return false;
             }
 
             return true;
@@ -264,10 +265,11 @@ namespace ZensaNor
             buf[0] = data;
             int i = 0;
 
-            // This sends one byte and repeats until ACK arrives. It gives up only on a timeout
-            // once at least 30 attempts have passed, about 3 s at 100 ms each. Any other reply
-            // byte simply retries.
-            while (true)
+            // This sends one byte and repeats until ACK arrives, for at most 31 attempts, about 3 s
+            // at 100 ms each. A timeout on the last attempt shows the no-response message; any
+            // other reply byte or error just retries, and running out of attempts returns
+            // NO_RESPONSE.
+            while (i <= 30)
             {
                 try
                 {
