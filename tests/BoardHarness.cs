@@ -40,6 +40,12 @@ namespace Tests
             return File.ReadAllLines(Log);
         }
 
+        // Stops or resumes the board, as a board that falls silent for a while.
+        public void Pause(bool paused)
+        {
+            Process.Start("kill", (paused ? "-STOP " : "-CONT ") + process.Id).WaitForExit();
+        }
+
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("PNP_DEVICES", null);

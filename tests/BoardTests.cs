@@ -176,12 +176,17 @@ namespace Tests
                     io.fBtn3Used = false; io.fSns3Used = true; io.nSns3Kind = (int)PartsID.Temperature;
                     io.nSns5Kind = (int)PartsID.I2CDevice; io.fI2C2Used = true;
                     string shown = null, temperature = null;
+                    var silence = new Stopwatch();
+                    bool spoken = false;
                     Icon.Answering(f =>
                     {
                         if (!(f is SensorCalib)) return true;
                         Label gyro = Icon.Get<Label>(f, "lbCalibPre");
                         Label celsius = Icon.Get<Label>(f.Controls.Find("tc2", true)[0], "lbValue");
                         if (!gyro.Text.Contains("G") || !celsius.Text.EndsWith("℃")) return false;   // wait for both readings
+                        if (!silence.IsRunning) { board.Pause(true); silence.Start(); return false; }   // the board falls silent a while,
+                        if (silence.ElapsedMilliseconds < 500) return false;
+                        if (!spoken) { board.Pause(false); gyro.Text = ""; spoken = true; return false; }   // then its readings come again
                         shown = gyro.Text;
                         temperature = celsius.Text;
                         Icon.Get<NumericUpDown>(f, "nudTemp").Value = int.Parse(temperature.TrimEnd('℃')) + 3;   // the room is 3 degrees warmer

@@ -71,8 +71,7 @@ namespace ZensaNor
 
             ret = receiveSensorCalibration2();
             if(!ret) {
-                // When the robot is not connected or does not respond, polling stops and nothing
-                // here restarts it.
+                // When the robot is not connected, polling stops and nothing here restarts it.
                 sensorRead.Stop();
                 return;
             }
@@ -221,7 +220,8 @@ namespace ZensaNor
             }
             else if (ret == NO_RESPONSE)
             {
-                return false;
+                // Nothing arrived during this poll; polling goes on and the next tick reads again.
+                return true;
             }
 
             return true;
